@@ -67,6 +67,7 @@ namespace VPNPolicyTool.Engine
         internal static string GUI_ADVANCED_STORE_FAILED = "Failed to store advanced data. Reason:";
         internal static string GUI_CA_CREATED = "Default CA certificate was created.";
         internal static string GUI_CA_CREATED_2 = "If CA certificate is not inside PKCS#12 file modify CA certificate information.";
+        internal static string BLANK = "";
         #endregion
         #region "Validation"
 

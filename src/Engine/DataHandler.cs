@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.IO;
 
 using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 
 using  VPNPolicyTool.Policy;
 

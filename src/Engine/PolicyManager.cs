@@ -1,6 +1,5 @@
 using System;
 using VPNPolicyTool.Policy;
-using VPNPolicyTool.Engine.Info;
 using System.Collections;
 
 namespace VPNPolicyTool.Engine

@@ -381,6 +381,28 @@ namespace VPNPolicyTool.GUI {
 			myPreviousNodeType = CommonDefinition.NodeType.Root;
 		}
 		
+		private void advCABrowseB_Click(object sender, EventArgs e) {
+			BrowseFile(openCAFileDialog, advCACertDataTB);
+		}
+		
+		private void advBrowseUserCert_Click(object sender, EventArgs e) {
+			BrowseFile(openCertFileDialog, advUserCertTB);
+		}
+		
+		private void advBrowseKeyB_Click(object sender, EventArgs e) {
+			BrowseFile(openKeyFileDialog, advUserCertPrivKeyTB);
+		}
+		
+		/// <summary>
+		/// method imCABrowseB_Click changes the file of the shown Intermediate CA certificate.
+		/// openImCAFileDialog is not used, since its FileOk adds a new one.
+		/// </summary>
+		/// <param name="sender">object which requested the method</param>
+		/// <param name="e">EventArgs for the method</param>
+		private void imCABrowseB_Click(object sender, EventArgs e) {
+			BrowseFile(openCAFileDialog, imCATB);
+		}
+		
 		/// <summary>
 		/// method Dispose cleans up any resources being used.
 		/// </summary>

@@ -4,7 +4,7 @@ namespace VPNPolicyTool.GUI
     using System.Collections.Generic;
     using System.IO;
     using System.Windows.Forms;
-    using VPNPolicyTool.Engine;
+    using global::VPNPolicyTool.Engine;
     public partial class VPNPolicyToolGUI : Form {
         /// The policy info.
         private void UpdateInfoPanel() {
@@ -452,6 +452,224 @@ namespace VPNPolicyTool.GUI
                 myTreeViewCreated = false;
                 UpdateView();
             }
+        }
+
+        /// <summary>
+        /// Asks as Load does, then starts a new, empty policy and shows it.
+        /// </summary>
+        private void clearToolStripMenuItem_Click(object sender, EventArgs e) {
+            var clear = MessageBox.Show(CommonDefinition.GUI_CLEAR_ALL_DIALOG, 
+                CommonDefinition.GUI_CLEAR_ALL, MessageBoxButtons.OKCancel);
+            if (clear == DialogResult.Cancel) {
+                return;
+            }
+            myPolicyManager.CreateNewPolicy();
+            myPolicyLoadedFromTemplate = false;
+            myPreviousNodeType = CommonDefinition.NodeType.Root;
+            myTreeViewCreated = false;
+            UpdateView();
+        }
+
+        private void aboutToolStripMenuItem_Click(object sender, EventArgs e) {
+            MessageBox.Show(Application.ProductName + " " + Application.ProductVersion);
+        }
+
+        /// <summary>
+        /// Fills the wizard from the policy. myUpdateOngoing keeps the wizard handlers from acting
+        /// on the values while they are filled in.
+        /// </summary>
+        private void UpdateWizardView() {
+            myUpdateOngoing = true;
+            wizPolicyNameTB.Text = myPolicyManager.GetParameter(CommonDefinition.ParameterType.POLICY_NAME, "", 0);
+            wizGWAddressTB.Text = myPolicyManager.GetParameter(CommonDefinition.ParameterType.IKE, CommonDefinition.IKE_ADDR, 0);
+            UpdateComboBox(wizIKEIDTypeCB, myPolicyManager.GetParameters(CommonDefinition.ParameterType.IKE_ID_TYPES));
+            wizIKEIDTypeCB.SelectedItem = myPolicyManager.GetParameter(CommonDefinition.ParameterType.IKE, CommonDefinition.IKE_ID_TYPE, 0);
+            wizIKEIDValueTB.Text = myPolicyManager.GetParameter(CommonDefinition.ParameterType.IKE, CommonDefinition.IKE_FQDN, 0);
+            wizIKEEAPRealmTB.Text = myPolicyManager.GetParameter(CommonDefinition.ParameterType.IKE, CommonDefinition.IKE_EAP_REALM_PREFIX, 0);
+            UpdateComboBox(wizPSKFormatCB, myPolicyManager.GetParameters(CommonDefinition.ParameterType.IKE_PRESHARED_FORMAT));
+            wizPSKFormatCB.SelectedItem = myPolicyManager.GetParameter(CommonDefinition.ParameterType.IKE, CommonDefinition.IKE_PRESHARED_FORMAT, 0);
+            wizPSKKeyTB.Text = myPolicyManager.GetParameter(CommonDefinition.ParameterType.IKE, CommonDefinition.IKE_PRESHARED_KEY, 0);
+            wizCRACKUserTB.Text = myPolicyManager.GetParameter(CommonDefinition.ParameterType.IKE, CommonDefinition.IKE_CRACK_LAM_USERNAME, 0);
+            wizCRACKPwTB.Text = myPolicyManager.GetParameter(CommonDefinition.ParameterType.IKE, CommonDefinition.IKE_CRACK_LAM_PASSWORD, 0);
+            UpdateComboBox(wizCAFormatCB, myPolicyManager.GetParameters(CommonDefinition.ParameterType.CA_CERT));
+            wizCAFormatCB.SelectedItem = myPolicyManager.GetParameter(CommonDefinition.ParameterType.CA_CERT, CommonDefinition.CA_FORMAT, 0);
+            wizCADataTB.Text = myPolicyManager.GetParameter(CommonDefinition.ParameterType.CA_CERT, CommonDefinition.CA_CERT_PATH, 0);
+            wizUserCertTB.Text = myPolicyManager.GetParameter(CommonDefinition.ParameterType.USER_CERT, CommonDefinition.USER_CERT_PATH, 0);
+            wizUserCertKeyTB.Text = myPolicyManager.GetParameter(CommonDefinition.ParameterType.USER_CERT, CommonDefinition.PRIVATE_KEY_PATH, 0);
+            wizUserCertRFC822TB.Text = myPolicyManager.GetParameter(CommonDefinition.ParameterType.USER_CERT, CommonDefinition.USER_CERT_RFC822NAME, 0);
+            wizUserCertDNTB.Text = myPolicyManager.GetParameter(CommonDefinition.ParameterType.USER_CERT, CommonDefinition.USER_CERT_SUBJ_DN, 0);
+            UpdateComboBox(wizUserCertKeyLengthCB, myPolicyManager.GetParameters(CommonDefinition.ParameterType.PRIVATE_KEY_LENGTH));
+            wizUserCertKeyLengthCB.SelectedItem = myPolicyManager.GetParameter(CommonDefinition.ParameterType.USER_CERT, CommonDefinition.PRIVATE_KEY_LENGTH, 0);
+            wizPKCS12File.Text = myPolicyManager.GetParameter(CommonDefinition.ParameterType.PKCS, "", 0);
+            wizPKCSVPCFileTB.Text = myPolicyManager.GetParameter(CommonDefinition.ParameterType.VPC, "", 0);
+            myUpdateOngoing = false;
+            UpdateWizardIKEChoices();
+        }
+
+        /// <summary>
+        /// Refills the IKE mode and authentication method lists, each of which hangs on the
+        /// other's value in the policy, and the remote ID, which only IKEv2 keeps.
+        /// </summary>
+        private void UpdateWizardIKEChoices() {
+            myUpdateOngoing = true;
+            UpdateComboBox(wizIKEModeCB, myPolicyManager.GetParameters(CommonDefinition.ParameterType.IKE_MODE));
+            wizIKEModeCB.SelectedItem = myPolicyManager.GetParameter(CommonDefinition.ParameterType.IKE_MODE, "", 0);
+            UpdateComboBox(wizIKEAuthMethCB, myPolicyManager.GetParameters(CommonDefinition.ParameterType.IKE_AUTH_METH));
+            wizIKEAuthMethCB.SelectedItem = myPolicyManager.GetParameter(CommonDefinition.ParameterType.IKE_AUTH_METH, "", 0);
+            UpdateComboBox(wizIKERemIDTypeCB, myPolicyManager.GetParameters(CommonDefinition.ParameterType.IKE_REM_ID_TYPES));
+            wizIKERemIDTypeCB.SelectedItem = myPolicyManager.GetParameter(CommonDefinition.ParameterType.IKE, CommonDefinition.IKE_REMOTE_ID_TYPE, 0);
+            wizIKERemIDTB.Text = myPolicyManager.GetParameter(CommonDefinition.ParameterType.IKE, CommonDefinition.IKE_REMOTE_ID, 0);
+            myUpdateOngoing = false;
+            EnableWizardGroups();
+            EnableAdvancedViewAndGenerateButton();
+        }
+
+        /// <summary>
+        /// Enables the groups that the authentication method uses. The PKCS#12 file and the user
+        /// certificate fields are the two ways to give the own certificate, so while one holds a
+        /// value the other is disabled; within the user certificate, the files, the RFC822 name
+        /// and the subject DN exclude each other as in the advanced view.
+        /// </summary>
+        private void EnableWizardGroups() {
+            string authMethod = wizIKEAuthMethCB.Text;
+            bool signatures = authMethod == CommonDefinition.IKE_RSA_SIGNATURES || authMethod == CommonDefinition.IKE_DSS_SIGNATURES;
+            wizPSKGB.Enabled = authMethod == CommonDefinition.IKE_PRE_SHARED;
+            wizCRACKGB.Enabled = authMethod == CommonDefinition.IKE_CRACK;
+            wizCAGB.Enabled = signatures || wizCRACKGB.Enabled;
+            wizIKEEAPRealmTB.Enabled = authMethod == CommonDefinition.GUI_EAP_AKA || authMethod == CommonDefinition.GUI_EAP_SIM;
+            wizIKERemIDTypeCB.Enabled = wizIKEModeCB.Text == CommonDefinition.GUI_IKEV2_MAIN;
+            wizIKERemIDTB.Enabled = wizIKERemIDTypeCB.Enabled && wizIKERemIDTypeCB.Text.Length > 0;
+            wizIKEIDValueTB.Enabled = wizIKEIDTypeCB.Text.Length > 0;
+
+            bool certFiles = (wizUserCertTB.Text + wizUserCertKeyTB.Text).Length > 0;
+            bool certNames = (wizUserCertRFC822TB.Text + wizUserCertDNTB.Text).Length > 0;
+            wizUserCertGB.Enabled = signatures && wizPKCS12File.Text.Length == 0;
+            wizPKCS12GB.Enabled = signatures && !(wizUserCertGB.Enabled && (certFiles || certNames));
+            wizUserCertTB.Enabled = wizUserCertBrowseB.Enabled = !certNames;
+            wizUserCertKeyTB.Enabled = wizUserCertKeyBrowseB.Enabled = !certNames;
+            wizUserCertRFC822TB.Enabled = !certFiles && wizUserCertDNTB.Text.Length == 0;
+            wizUserCertDNTB.Enabled = !certFiles && wizUserCertRFC822TB.Text.Length == 0;
+            wizUserCertKeyLengthCB.Enabled = !certFiles;
+        }
+
+        /// <summary>
+        /// Writes the wizard to the policy. The name and the gateway go first, since the default SA
+        /// is named after the policy and its remote selector takes the gateway; the mode and the
+        /// authentication method go before the method's own values, which a change of method
+        /// removes. Disabled fields are not stored.
+        /// </summary>
+        private void StoreWizardParams() {
+            myPolicyManager.ParameterModified(CommonDefinition.ParameterType.POLICY_NAME, "", 0, wizPolicyNameTB.Text);
+            StoreWizardParameter(CommonDefinition.ParameterType.IKE, CommonDefinition.IKE_ADDR, wizGWAddressTB);
+            myPolicyManager.ParameterModified(CommonDefinition.ParameterType.IKE_MODE, "", 0, wizIKEModeCB.Text);
+            myPolicyManager.ParameterModified(CommonDefinition.ParameterType.IKE_AUTH_METH, "", 0, wizIKEAuthMethCB.Text);
+            StoreWizardParameter(CommonDefinition.ParameterType.IKE, CommonDefinition.IKE_ID_TYPE, wizIKEIDTypeCB);
+            StoreWizardParameter(CommonDefinition.ParameterType.IKE, CommonDefinition.IKE_FQDN, wizIKEIDValueTB);
+            StoreWizardParameter(CommonDefinition.ParameterType.IKE, CommonDefinition.IKE_REMOTE_ID_TYPE, wizIKERemIDTypeCB);
+            StoreWizardParameter(CommonDefinition.ParameterType.IKE, CommonDefinition.IKE_REMOTE_ID, wizIKERemIDTB);
+            StoreWizardParameter(CommonDefinition.ParameterType.IKE, CommonDefinition.IKE_EAP_REALM_PREFIX, wizIKEEAPRealmTB);
+            if (wizPSKGB.Enabled) {
+                myPolicyManager.ParameterModified(CommonDefinition.ParameterType.IKE, CommonDefinition.IKE_PRESHARED_KEYS, 0, CommonDefinition.IKE_PRESHARED_KEYS_VALUE);
+            }
+            StoreWizardParameter(CommonDefinition.ParameterType.IKE, CommonDefinition.IKE_PRESHARED_FORMAT, wizPSKFormatCB);
+            StoreWizardParameter(CommonDefinition.ParameterType.IKE, CommonDefinition.IKE_PRESHARED_KEY, wizPSKKeyTB);
+            StoreWizardParameter(CommonDefinition.ParameterType.IKE, CommonDefinition.IKE_CRACK_LAM_USERNAME, wizCRACKUserTB);
+            StoreWizardParameter(CommonDefinition.ParameterType.IKE, CommonDefinition.IKE_CRACK_LAM_PASSWORD, wizCRACKPwTB);
+            if (wizCAGB.Enabled) {
+                myPolicyManager.ParameterModified(CommonDefinition.ParameterType.CA_CERT, "", 0, wizCAFormatCB.Text, wizCADataTB.Text);
+            }
+            // The PKCS#12 path goes before the user certificate, which is not converted while it
+            // is set; the certificate and key inside the PKCS#12 file get the default names.
+            myPolicyManager.ParameterModified(CommonDefinition.ParameterType.PKCS, "", 0, wizPKCS12GB.Enabled ? wizPKCS12File.Text : "");
+            myPolicyManager.ParameterModified(CommonDefinition.ParameterType.VPC, "", 0, wizPKCS12GB.Enabled ? wizPKCSVPCFileTB.Text : "");
+            if (wizPKCS12GB.Enabled && wizPKCS12File.Text.Length > 0) {
+                myPolicyManager.ParameterModified(CommonDefinition.ParameterType.USER_CERT, CommonDefinition.USER_CERT_DATA, 0, CommonDefinition.USER_CERT_DEFAULT_NAME);
+                myPolicyManager.ParameterModified(CommonDefinition.ParameterType.USER_CERT, CommonDefinition.PRIVATE_KEY_DATA, 0, CommonDefinition.PRIVATE_KEY_DEFAULT_NAME);
+            }
+            StoreWizardParameter(CommonDefinition.ParameterType.USER_CERT, CommonDefinition.USER_CERT_DATA, wizUserCertTB);
+            StoreWizardParameter(CommonDefinition.ParameterType.USER_CERT, CommonDefinition.PRIVATE_KEY_DATA, wizUserCertKeyTB);
+            StoreWizardParameter(CommonDefinition.ParameterType.USER_CERT, CommonDefinition.USER_CERT_RFC822NAME, wizUserCertRFC822TB);
+            StoreWizardParameter(CommonDefinition.ParameterType.USER_CERT, CommonDefinition.USER_CERT_SUBJ_DN, wizUserCertDNTB);
+            StoreWizardParameter(CommonDefinition.ParameterType.USER_CERT, CommonDefinition.PRIVATE_KEY_LENGTH, wizUserCertKeyLengthCB);
+            // A loaded policy has its own SAs and selectors.
+            if (!myPolicyLoadedFromTemplate) {
+                myPolicyManager.SetDefaultParameters();
+            }
+        }
+
+        private void StoreWizardParameter(CommonDefinition.ParameterType paramType, string name, Control field) {
+            if (field.Enabled) {
+                myPolicyManager.ParameterModified(paramType, name, 0, field.Text);
+            }
+        }
+
+        /// <summary>
+        /// The mode and the authentication method go to the policy at once, since each list hangs
+        /// on the other's value there.
+        /// </summary>
+        private void wizIKEModeCB_SelectedIndexChanged(object sender, EventArgs e) {
+            if (!myUpdateOngoing) {
+                myPolicyManager.ParameterModified(CommonDefinition.ParameterType.IKE_MODE, "", 0, wizIKEModeCB.Text);
+                UpdateWizardIKEChoices();
+            }
+        }
+
+        private void wizIKEAuthMethCB_SelectedIndexChanged(object sender, EventArgs e) {
+            if (!myUpdateOngoing) {
+                myPolicyManager.ParameterModified(CommonDefinition.ParameterType.IKE_AUTH_METH, "", 0, wizIKEAuthMethCB.Text);
+                UpdateWizardIKEChoices();
+            }
+        }
+
+        /// <summary>
+        /// A PKCS#12 file needs a CA certificate: an empty CA gets the default one.
+        /// </summary>
+        private void wizPKCS12File_TextChanged(object sender, EventArgs e) {
+            if (!myUpdateOngoing && wizPKCS12File.Text.Length > 0 && wizCADataTB.Text.Length == 0) {
+                wizCAFormatCB.SelectedItem = CommonDefinition.CA_FORMAT_BIN;
+                wizCADataTB.Text = CommonDefinition.CA_DEFAULT_DATA;
+                MessageBox.Show(CommonDefinition.GUI_CA_CREATED + "\n" + CommonDefinition.GUI_CA_CREATED_2);
+            }
+            wizField_Changed(sender, e);
+        }
+
+        /// <summary>
+        /// Any other wizard field: the groups and the generate controls follow its value.
+        /// </summary>
+        private void wizField_Changed(object sender, EventArgs e) {
+            if (!myUpdateOngoing) {
+                EnableWizardGroups();
+                EnableAdvancedViewAndGenerateButton();
+            }
+        }
+
+        /// <summary>
+        /// Puts the path of the file chosen in the dialog into the box.
+        /// </summary>
+        private void BrowseFile(OpenFileDialog dialog, TextBox fileBox) {
+            if (dialog.ShowDialog() == DialogResult.OK) {
+                fileBox.Text = dialog.FileName;
+            }
+        }
+
+        private void wizCABrowseB_Click(object sender, EventArgs e) {
+            BrowseFile(openCAFileDialog, wizCADataTB);
+        }
+
+        private void wizUserCertBrowseB_Click(object sender, EventArgs e) {
+            BrowseFile(openCertFileDialog, wizUserCertTB);
+        }
+
+        private void wizUserCertKeyBrowseB_Click(object sender, EventArgs e) {
+            BrowseFile(openKeyFileDialog, wizUserCertKeyTB);
+        }
+
+        private void wizPKCSBrowseB_Click(object sender, EventArgs e) {
+            BrowseFile(openPKCS12FileDialog, wizPKCS12File);
+        }
+
+        private void wizPKCSCmdFileB_Click(object sender, EventArgs e) {
+            BrowseFile(openCmdFileDialog, wizPKCSVPCFileTB);
         }
 
         // drag and drop

@@ -156,6 +156,54 @@ namespace VPNPolicyTool.GUI
         }
 
         /// <summary>
+        /// Shows the panel of a node type in the right-hand side of the advanced view, hides the
+        /// others and remembers it as the current panel.
+        /// </summary>
+        /// <param name="nodeType">Node type whose panel is shown.</param>
+        private void ActivatePanel(CommonDefinition.NodeType nodeType)
+        {
+            switch (nodeType)
+            {
+                case CommonDefinition.NodeType.IKE:
+                    myCurrentPanel = ikePanel;
+                    break;
+
+                case CommonDefinition.NodeType.IKEProposal:
+                    myCurrentPanel = ikeProposalPanel;
+                    break;
+
+                case CommonDefinition.NodeType.IPsecSA:
+                    myCurrentPanel = ipsecSAPanel;
+                    break;
+
+                case CommonDefinition.NodeType.IPsecSelector:
+                    myCurrentPanel = ipsecSelectorPanel;
+                    break;
+
+                case CommonDefinition.NodeType.IKECA:
+                    myCurrentPanel = caCertPanel;
+                    break;
+
+                case CommonDefinition.NodeType.IKEUserCert:
+                    myCurrentPanel = userCertPanel;
+                    break;
+
+                case CommonDefinition.NodeType.IKEIMCA:
+                    myCurrentPanel = imCAPanel;
+                    break;
+
+                default:
+                    myCurrentPanel = infoPanel;
+                    break;
+            }
+
+            foreach (Control panel in myAdvancedPanelContainer.Panel2.Controls)
+            {
+                panel.Visible = panel == myCurrentPanel;
+            }
+        }
+
+        /// <summary>
         /// Responds to a key press 'd', removes the parameter 
         /// associated with the current panel if one exists.
         /// </summary>

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using VPNPolicyTool.Engine;
-using VPNPolicyTool.Loader;
 
 namespace VPNPolicyTool.GUI
 {
@@ -303,7 +302,7 @@ namespace VPNPolicyTool.GUI
         private Panel myCurrentPanel;
         private bool myUpdateOngoing = false;
         private bool myTreeViewCreated = false;
-        private PolicyManager myPolicyManager = new PolicyManager(new IOManager(), new VPNCParser(), new AbstractPolicyComponent());
+        private PolicyManager myPolicyManager = new PolicyManager();
         private CommonDefinition.NodeType myPreviousNodeType = CommonDefinition.NodeType.Root;
         private int myPreviousNodeIndex = -1;
         private bool myPolicyLoadedFromTemplate = false;
