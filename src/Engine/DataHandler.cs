@@ -268,7 +268,7 @@ namespace VPNPolicyTool.Engine
                     policy.VPCFilePath = name;
                 }
                 else if (name.EndsWith(CommonDefinition.CER_FILE) || name.EndsWith(CommonDefinition.DER_FILE)
-                    || name.EndsWith(CommonDefinition.KEY_FILE))
+                    || name.EndsWith(CommonDefinition.KEY_FILE) || name.EndsWith(CommonDefinition.PEM_FILE))
                 {
                     readFiles.Add(name);
                 }

@@ -49,7 +49,7 @@ namespace VPNPolicyTool.Tests
             comboBox.SelectedItem = item;
         }
 
-        internal bool Enabled(string control) => Get<Control>(control).Enabled;
+        internal bool Enabled(string control) => (bool)Get<object>(control).GetType().GetProperty("Enabled").GetValue(Get<object>(control));
 
         internal void Click(string menuItem)
         {
@@ -145,7 +145,10 @@ namespace VPNPolicyTool.Tests
             return entries;
         }
 
-        internal static string Text(byte[] data) => Encoding.GetEncoding(28591).GetString(data);
+        /// <summary>
+        /// A written file as text, with its line ends as "\n" whatever the platform writes.
+        /// </summary>
+        internal static string Text(byte[] data) => Encoding.GetEncoding(28591).GetString(data).Replace("\r\n", "\n");
 
         public void Dispose()
         {
