@@ -1194,6 +1194,7 @@ namespace VPNPolicyTool.GUI
             this.myAdvancedPanelContainer.Name = "myAdvancedPanelContainer";
             this.myAdvancedPanelContainer.Size = new System.Drawing.Size(800, 636);
             this.myAdvancedPanelContainer.SplitterDistance = 220;
+            this.myAdvancedPanelContainer.TabIndex = 0;
             this.myAdvancedPanelContainer.Visible = false;
             // 
             // policyTreeView
@@ -2837,6 +2838,7 @@ namespace VPNPolicyTool.GUI
             this.ClientSize = new System.Drawing.Size(800, 660);
             this.Controls.Add(this.helpMenuStrip);
             this.Controls.Add(this.myWizardPanel);
+            this.Controls.Add(this.myAdvancedPanelContainer);
             this.MainMenuStrip = this.helpMenuStrip;
             this.MinimumSize = new System.Drawing.Size(816, 699);
             this.Name = "VPNPolicyToolGUI";
