@@ -91,12 +91,13 @@ namespace VPNPolicyTool.Tests
         }
 
         /// <summary>
-        /// Drops a .vpn or .pol file on the wizard.
+        /// Drops a file on the wizard: a .vpn or .pol on the panel, or a certificate or key on its
+        /// group.
         /// </summary>
-        internal void Drop(string file)
+        internal void Drop(string file, string onto = "myWizardPanel")
         {
             IDataObject data = new DataObject(DataFormats.FileDrop, new[] { file });
-            Call("myWizardPanel_DragDrop", Form, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+            Call(onto + "_DragDrop", Form, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
         }
 
         /// <summary>

@@ -52,7 +52,8 @@ namespace VPNPolicyTool.Tests
             Assert.True(wizard.Enabled("advancedViewTSMI"));
             Assert.False(wizard.Enabled("wizCAGB"));
 
-            using (FormDriver loader = GenerateAndLoad(wizard, out var entries, out string pol))
+            string pol;
+            using (FormDriver loader = GenerateAndLoad(wizard, out var entries, out pol))
             {
                 Assert.Equal(new[] { "Office.pin", "Office.pol" }, entries.Keys.OrderBy(k => k));
                 Assert.Contains("PRESHARED_KEYS:  \nFORMAT: STRING_FORMAT\nKEY: 6 secret", pol);
@@ -67,6 +68,12 @@ namespace VPNPolicyTool.Tests
                 Assert.Equal("secret", loader.Get<TextBox>("wizPSKKeyTB").Text);
                 Assert.True(loader.Enabled("generatePolicyButton"));
             }
+            using (FormDriver loader = new FormDriver())
+            {
+                loader.Drop(loader.File("Office.pol", pol));
+                Assert.Equal("Office", loader.Get<TextBox>("wizPolicyNameTB").Text);
+                Assert.Equal("secret", loader.Get<TextBox>("wizPSKKeyTB").Text);
+            }
         }
 
         [Fact]
@@ -74,13 +81,13 @@ namespace VPNPolicyTool.Tests
         {
             FormDriver wizard = new FormDriver();
             Start(wizard, "Rsa", "IKEv1 aggressive", "RSA_SIGNATURES");
-            wizard.Pick("wizCAFormatCB", "BIN");
-            wizard.Type("wizCADataTB", wizard.File("ca.pem", Pem(CaDer)));
-            wizard.Type("wizUserCertTB", wizard.File("user.pem", Pem(UserDer)));
+            wizard.Drop(wizard.File("ca.pem", Pem(CaDer)), "wizCAGB");
+            Assert.Equal("BIN", wizard.Get<ComboBox>("wizCAFormatCB").Text);
+            wizard.Drop(wizard.File("user.pem", Pem(UserDer)), "wizUserCertGB");
             Assert.False(wizard.Enabled("generatePolicyButton"));
             Assert.False(wizard.Enabled("wizUserCertRFC822TB"));
             Assert.False(wizard.Enabled("wizPKCS12GB"));
-            wizard.Type("wizUserCertKeyTB", wizard.File("user.key", Pem(new byte[] { 1, 2, 3 }, "RSA PRIVATE KEY")));
+            wizard.Drop(wizard.File("user.key", Pem(new byte[] { 1, 2, 3 }, "RSA PRIVATE KEY")), "wizUserCertGB");
             Assert.True(wizard.Enabled("generatePolicyButton"));
 
             using (FormDriver loader = GenerateAndLoad(wizard, out var entries, out string pol))
