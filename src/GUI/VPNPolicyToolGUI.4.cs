@@ -156,8 +156,8 @@ namespace VPNPolicyTool.GUI
 
         /// <summary>
         /// Writes the key-exchange panel back to the policy under the parameters that
-        /// UpdateIKEPanel reads; an empty value removes the parameter. The pre-shared key and the
-        /// CRACK credentials are written only while their group box is enabled.
+        /// UpdateIKEPanel reads; an empty value removes the parameter. The IKEv1 and IKEv2 fields, the
+        /// pre-shared key and the CRACK credentials are written only while their group box is enabled.
         /// </summary>
         private void StoreIKEData()
         {
@@ -168,26 +168,13 @@ namespace VPNPolicyTool.GUI
                 { CommonDefinition.IKE_INITIAL_CONTACT, advIKEInitConCB.Text },
                 { CommonDefinition.IKE_ID_TYPE, advIKEIDTypeCB.Text },
                 { CommonDefinition.IKE_FQDN, advIKEFQDNTB.Text },
-                { CommonDefinition.IKE_REMOTE_ID_TYPE, advIKERemIDTypeCB.Text },
-                { CommonDefinition.IKE_REMOTE_ID, advIKERemIDTB.Text },
                 { CommonDefinition.IKE_SKIP_REMOTE_ID_CHECK, advIKESkipRemIDCB.Text },
                 { CommonDefinition.IKE_GROUP_DESCRIPTION_II, advIKEPFSCB.Text },
-                { CommonDefinition.IKE_USE_COMMIT, advIKEUseCommitCB.Text },
-                { CommonDefinition.IKE_REPLAY_STATUS, advIKEReplayStatusCB.Text },
-                { CommonDefinition.IKE_RESPONDER_LIFETIME, advIKEResponderLTCB.Text },
-                { CommonDefinition.IKE_SEND_CERT, advIKESendCertCB.Text },
-                { CommonDefinition.IKE_IPSEC_EXPIRE, advIKEIPsecExpCB.Text },
                 { CommonDefinition.IKE_USE_INTERNAL_ADDR, advIKEIntAddrCB.Text },
-                { CommonDefinition.IKE_USE_NAT_PROBE, advIKEUseNATCB.Text },
                 { CommonDefinition.IKE_ESP_UDP_PORT, advIKEESPUDPTB.Text },
-                { CommonDefinition.IKE_USE_XAUTH, advIKEXAUTHCB.Text },
-                { CommonDefinition.IKE_USE_MODE_CFG, advIKEMODECFGCB.Text },
                 { CommonDefinition.IKE_DPD_HEARTBEAT, advIKEDPD.Value.ToString() },
                 { CommonDefinition.IKE_NAT_KEEPALIVE, advIKENATKA.Value.ToString() },
                 { CommonDefinition.IKE_REKEY_THRESHOLD, advIKERekey.Value.ToString() },
-                { CommonDefinition.IKE_EAP_MANUAL_REALM, advIKEEAPRealmTB.Text },
-                { CommonDefinition.IKE_EAP_REALM_PREFIX, advIKEEAPPrefixTB.Text },
-                { CommonDefinition.IKE_EAP_MANUAL_USERNAME, advIKEEAPUserNameTB.Text },
                 { CommonDefinition.IKE_OWN_CERT_TYPE, advIKECertStoreCB.Text }
             };
             for (int i = 0; i < parameters.GetLength(0); i++)
@@ -195,6 +182,25 @@ namespace VPNPolicyTool.GUI
                 myPolicyManager.ParameterModified(ParameterType.IKE, parameters[i, 0], 0, parameters[i, 1]);
             }
 
+            if (advIKEv1GB.Enabled)
+            {
+                myPolicyManager.ParameterModified(ParameterType.IKE, CommonDefinition.IKE_USE_COMMIT, 0, advIKEUseCommitCB.Text);
+                myPolicyManager.ParameterModified(ParameterType.IKE, CommonDefinition.IKE_REPLAY_STATUS, 0, advIKEReplayStatusCB.Text);
+                myPolicyManager.ParameterModified(ParameterType.IKE, CommonDefinition.IKE_RESPONDER_LIFETIME, 0, advIKEResponderLTCB.Text);
+                myPolicyManager.ParameterModified(ParameterType.IKE, CommonDefinition.IKE_SEND_CERT, 0, advIKESendCertCB.Text);
+                myPolicyManager.ParameterModified(ParameterType.IKE, CommonDefinition.IKE_IPSEC_EXPIRE, 0, advIKEIPsecExpCB.Text);
+                myPolicyManager.ParameterModified(ParameterType.IKE, CommonDefinition.IKE_USE_NAT_PROBE, 0, advIKEUseNATCB.Text);
+                myPolicyManager.ParameterModified(ParameterType.IKE, CommonDefinition.IKE_USE_XAUTH, 0, advIKEXAUTHCB.Text);
+                myPolicyManager.ParameterModified(ParameterType.IKE, CommonDefinition.IKE_USE_MODE_CFG, 0, advIKEMODECFGCB.Text);
+            }
+            if (advIKEv2GB.Enabled)
+            {
+                myPolicyManager.ParameterModified(ParameterType.IKE, CommonDefinition.IKE_REMOTE_ID_TYPE, 0, advIKERemIDTypeCB.Text);
+                myPolicyManager.ParameterModified(ParameterType.IKE, CommonDefinition.IKE_REMOTE_ID, 0, advIKERemIDTB.Text);
+                myPolicyManager.ParameterModified(ParameterType.IKE, CommonDefinition.IKE_EAP_MANUAL_REALM, 0, advIKEEAPRealmTB.Text);
+                myPolicyManager.ParameterModified(ParameterType.IKE, CommonDefinition.IKE_EAP_REALM_PREFIX, 0, advIKEEAPPrefixTB.Text);
+                myPolicyManager.ParameterModified(ParameterType.IKE, CommonDefinition.IKE_EAP_MANUAL_USERNAME, 0, advIKEEAPUserNameTB.Text);
+            }
             if (advPSKGB.Enabled)
             {
                 myPolicyManager.ParameterModified(ParameterType.IKE, CommonDefinition.IKE_PRESHARED_FORMAT, 0, advPSKFormatCB.Text);

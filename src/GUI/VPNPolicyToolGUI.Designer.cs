@@ -2409,6 +2409,7 @@ namespace VPNPolicyTool.GUI
             this.advIPsecPFSTrueRB.AutoSize = true;
             this.advIPsecPFSTrueRB.Location = new System.Drawing.Point(170, 20);
             this.advIPsecPFSTrueRB.Name = "advIPsecPFSTrueRB";
+            this.advIPsecPFSTrueRB.Size = new System.Drawing.Size(45, 17);
             this.advIPsecPFSTrueRB.TabIndex = 0;
             this.advIPsecPFSTrueRB.TabStop = true;
             this.advIPsecPFSTrueRB.Text = "On";
@@ -2419,6 +2420,7 @@ namespace VPNPolicyTool.GUI
             this.advIPsecPFSFalseRB.AutoSize = true;
             this.advIPsecPFSFalseRB.Location = new System.Drawing.Point(240, 20);
             this.advIPsecPFSFalseRB.Name = "advIPsecPFSFalseRB";
+            this.advIPsecPFSFalseRB.Size = new System.Drawing.Size(45, 17);
             this.advIPsecPFSFalseRB.TabIndex = 1;
             this.advIPsecPFSFalseRB.Text = "Off";
             this.advIPsecPFSFalseRB.UseVisualStyleBackColor = true;

@@ -66,6 +66,18 @@ namespace VPNPolicyTool.Tests
                 Assert.Equal("changed", adv.Get<TextBox>("wizPSKKeyTB").Text);
                 Assert.True(adv.Enabled("advancedViewTSMI"));
                 Assert.False(adv.Enabled("wizardViewTSMI"));
+
+                // Under IKEv2 the IKEv1 group is disabled and none of its keys are written.
+                adv.Pick("wizIKEModeCB", "IKEv2");
+                adv.Click("advancedViewTSMI");
+                adv.ClickNode("ikeNode");
+                Assert.False(adv.Enabled("advIKEv1GB"));
+                adv.Pick("advIKEIntAddrCB", "TRUE");
+                adv.Pick("advIKEIntAddrCB", "FALSE");
+                pol = Pol(adv);
+                Assert.Contains("USE_INTERNAL_ADDR: FALSE", pol);
+                Assert.DoesNotContain("USE_MODE_CFG", pol);
+                Assert.DoesNotContain("USE_XAUTH", pol);
             }
         }
 
@@ -128,6 +140,13 @@ namespace VPNPolicyTool.Tests
                 Assert.Contains("outbound = { }", pol);
 
                 adv.ClickNode("ipsecNode", "ipsecSAsNode", 0);
+                RadioButton pfsOn = adv.Get<RadioButton>("advIPsecPFSTrueRB"), pfsOff = adv.Get<RadioButton>("advIPsecPFSFalseRB");
+                Assert.True(pfsOn.Checked);
+                Assert.False(pfsOn.Bounds.IntersectsWith(pfsOff.Bounds));
+                pfsOff.Checked = true;
+                pol = Pol(adv);
+                Assert.Contains("sa " + second + " = {\nesp\nencrypt_alg 3\n", pol);
+                Assert.DoesNotContain("pfs\n", pol);
                 adv.Click("removeIPsecSAToolStripMenuItem");
                 pol = Pol(adv);
                 Assert.DoesNotContain("sa " + second, pol);
