@@ -335,11 +335,11 @@ namespace VPNPolicyTool.Engine {
                 return true;
             }
             bool isDer = false;
-            // ReadLine returns null at end of file, so an empty file, or a one-line file without
-            // the header, makes StartsWith throw here.
-            if (!(RootCertFile.ReadLine().StartsWith(BASE64FILE_BG_HDR))) {
+            // ReadLine returns null at end of file, which counts as a line without the header, so
+            // an empty or one-line file is treated as binary.
+            if (!((RootCertFile.ReadLine() ?? "").StartsWith(BASE64FILE_BG_HDR))) {
                 isDer = true;
-                if (RootCertFile.ReadLine().StartsWith(BASE64FILE_BG_HDR)) {
+                if ((RootCertFile.ReadLine() ?? "").StartsWith(BASE64FILE_BG_HDR)) {
                     isDer = false;
                 }
             } else {

@@ -223,57 +223,70 @@ namespace VPNPolicyTool.Engine
             System.IO.Directory.CreateDirectory(TempDirectory);
 
             ArrayList readFiles = new ArrayList();
-            while ((theEntry = profileFile.GetNextEntry()) != null)
+            FileStream streamWriter = null;
+            // The archive and the entry being written are closed even when a corrupt entry or a
+            // parse error ends the read early.
+            try
             {
-                // Path.GetFileName drops any folders inside the entry name, so all entries land
-                // flat in the temp folder. A later entry with the same name overwrites an earlier
-                // one.
-                string name = TempDirectory + "\\" + Path.GetFileName(theEntry.Name);
-                FileStream streamWriter = File.Create(name);
+                while ((theEntry = profileFile.GetNextEntry()) != null)
+                {
+                    // Path.GetFileName drops any folders inside the entry name, so all entries land
+                    // flat in the temp folder. A later entry with the same name overwrites an earlier
+                    // one.
+                    string name = TempDirectory + "\\" + Path.GetFileName(theEntry.Name);
+                    streamWriter = File.Create(name);
 
-                int size = 2048;
-                byte[] data = new byte[2048];
-                while (true)
-                {
-                    size = profileFile.Read(data, 0, data.Length);
-                    if (size > 0)
+                    int size = 2048;
+                    byte[] data = new byte[2048];
+                    while (true)
                     {
-                        streamWriter.Write(data, 0, size);
+                        size = profileFile.Read(data, 0, data.Length);
+                        if (size > 0)
+                        {
+                            streamWriter.Write(data, 0, size);
+                        }
+                        else
+                        {
+                            break;
+                        }
                     }
-                    else
-                    {
-                        break;
-                    }
-                }
-                streamWriter.Close();
+                    streamWriter.Close();
 
-                // The type is chosen by file suffix. Certificate and key files are gathered and
-                // resolved only after the whole archive is read, because the .pol and .pin entries
-                // may come in any order.
-                if (name.EndsWith(CommonDefinition.POL_FILE))
-                {
-                    // These streams are passed on without being closed here.
-                    policy.VPNPolicyFactor(File.OpenRead(name));
-                }
-                else if (name.EndsWith(CommonDefinition.PIN_FILE))
-                {
-                    policy.GetPolicyInformation(File.OpenRead(name));
-                }
-                else if (name.EndsWith(CommonDefinition.PKCS12_FILE))
-                {
-                    policy.PKCS12FilePath = name;
-                }
-                else if (name.EndsWith(CommonDefinition.VPC_FILE))
-                {
-                    policy.VPCFilePath = name;
-                }
-                else if (name.EndsWith(CommonDefinition.CER_FILE) || name.EndsWith(CommonDefinition.DER_FILE)
-                    || name.EndsWith(CommonDefinition.KEY_FILE) || name.EndsWith(CommonDefinition.PEM_FILE))
-                {
-                    readFiles.Add(name);
+                    // The type is chosen by file suffix. Certificate and key files are gathered and
+                    // resolved only after the whole archive is read, because the .pol and .pin entries
+                    // may come in any order.
+                    if (name.EndsWith(CommonDefinition.POL_FILE))
+                    {
+                        // These streams are passed on without being closed here.
+                        policy.VPNPolicyFactor(File.OpenRead(name));
+                    }
+                    else if (name.EndsWith(CommonDefinition.PIN_FILE))
+                    {
+                        policy.GetPolicyInformation(File.OpenRead(name));
+                    }
+                    else if (name.EndsWith(CommonDefinition.PKCS12_FILE))
+                    {
+                        policy.PKCS12FilePath = name;
+                    }
+                    else if (name.EndsWith(CommonDefinition.VPC_FILE))
+                    {
+                        policy.VPCFilePath = name;
+                    }
+                    else if (name.EndsWith(CommonDefinition.CER_FILE) || name.EndsWith(CommonDefinition.DER_FILE)
+                        || name.EndsWith(CommonDefinition.KEY_FILE) || name.EndsWith(CommonDefinition.PEM_FILE))
+                    {
+                        readFiles.Add(name);
+                    }
                 }
             }
-            profileFile.Close();
+            finally
+            {
+                if (streamWriter != null)
+                {
+                    streamWriter.Close();
+                }
+                profileFile.Close();
+            }
             
             // This runs after every entry is extracted, so the cert names come from the fully
             // loaded policy.

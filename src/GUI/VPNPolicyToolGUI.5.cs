@@ -253,6 +253,11 @@ namespace VPNPolicyTool.GUI
                     Nodes["imCACertNode"].Nodes.RemoveAt(index);
                 myPolicyManager.ParameterRemoved(CommonDefinition.ParameterType.IM_CA_CERT, index);
             }
+            else
+            {
+                // Nothing was removed, so the open panel is still stored on the next click.
+                return;
+            }
             
             // Resetting to Root makes the next click store the info panel instead of writing the
             // removed entry's stale fields back at an index that may now point to a different

@@ -162,8 +162,8 @@ namespace VPNPolicyTool.Policy
         /// </summary>
         public string UserCertType
         {
-            get { return privateKeyPath; }
-            set { privateKeyPath = value; }
+            get { return origUserCertType; }
+            set { origUserCertType = value; }
         }
         #endregion
 

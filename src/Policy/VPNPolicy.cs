@@ -238,7 +238,8 @@ namespace VPNPolicyTool.Policy
                    parameter[0] != CommonDefinition.KEYS_HEADER.Trim())
             {
                 if ((parameter[0] == CommonDefinition.IPSEC_SEL_REM.Trim() ||
-                    parameter[0] == CommonDefinition.IPSEC_SEL_LOC.Trim()) && parameter.Length == 7)
+                    parameter[0] == CommonDefinition.IPSEC_SEL_LOC.Trim()) && parameter.Length == 7 &&
+                    parameter[5].Contains("("))
                 {
                     if (parameter[0] == CommonDefinition.IPSEC_SEL_REM.Trim())
                     {
@@ -259,7 +260,7 @@ namespace VPNPolicyTool.Policy
                     ipsecSelector.SetParameter(CommonDefinition.IPSEC_SEL_GW, tmpGw);
                 }
                 else if (parameter[0] == CommonDefinition.IPSEC_SEL_REM_PORT &&
-                        parameter.Length == 6)
+                        parameter.Length == 6 && parameter[4].Contains("("))
                 {
                     ipsecSelector = new IPsecSelector(CommonDefinition.IPSEC_SEL_REM_PORT);
                     ipsecSelector.SetParameter(CommonDefinition.IPSEC_SEL_PORT, parameter[1]);

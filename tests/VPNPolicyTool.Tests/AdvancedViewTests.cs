@@ -102,6 +102,14 @@ namespace VPNPolicyTool.Tests
                 Assert.Contains("PROPOSALS: 1\nENC_ALG: AES256-CBC", pol);
                 Assert.DoesNotContain("AES128-CBC", pol);
                 Assert.False(adv.Get<ContextMenuStrip>("advIKEProposalMenu").Enabled);
+
+                // 'd' on the last proposal removes nothing, and the panel's edit is still stored.
+                adv.ClickNode("ikeNode", "ikeProposalsNode", 0);
+                adv.Get<NumericUpDown>("advIKEProLSNUD").Value = 7200;
+                PressD(adv);
+                adv.ClickNode("ikeNode");
+                Assert.Contains("PROPOSALS: 1\nENC_ALG: AES256-CBC", pol = Pol(adv));
+                Assert.Contains("LIFETIME_SECONDS: 7200", pol);
             }
         }
 

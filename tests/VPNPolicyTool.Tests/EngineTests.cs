@@ -121,6 +121,7 @@ namespace VPNPolicyTool.Tests
             {
                 Assert.False(CertManager.IsDerFormat(files.File("late.pem", "comment\n" + WizardTests.Pem(WizardTests.CaDer))));
                 Assert.True(CertManager.IsDerFormat(files.File("ca.der", WizardTests.CaDer)));
+                Assert.True(CertManager.IsDerFormat(files.File("empty.cer", "")));
 
                 VPNPolicy policy = new VPNPolicy();
                 CertManager.ModifyCACertInfo(policy, 0, CommonDefinition.CA_FORMAT_BIN, CommonDefinition.CA_DEFAULT_DATA);
