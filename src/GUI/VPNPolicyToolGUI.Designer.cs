@@ -42,7 +42,7 @@ namespace VPNPolicyTool.GUI
             this.loadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.generateVPNPolicyTSMI = new System.Windows.Forms.ToolStripMenuItem();
             this.clearToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.cToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.viewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.wizardViewTSMI = new System.Windows.Forms.ToolStripMenuItem();
             this.advancedViewTSMI = new System.Windows.Forms.ToolStripMenuItem();
@@ -458,7 +458,7 @@ namespace VPNPolicyTool.GUI
                         this.loadToolStripMenuItem,
                         this.generateVPNPolicyTSMI,
                         this.clearToolStripMenuItem,
-                        this.cToolStripMenuItem});
+                        this.exitToolStripMenuItem});
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             this.fileToolStripMenuItem.Size = new System.Drawing.Size(240, 22);
             this.fileToolStripMenuItem.Text = "&File";
@@ -484,12 +484,12 @@ namespace VPNPolicyTool.GUI
             this.clearToolStripMenuItem.Text = "&Clear all";
             this.clearToolStripMenuItem.Click += new System.EventHandler(this.clearToolStripMenuItem_Click);
             // 
-            // cToolStripMenuItem
+            // exitToolStripMenuItem
             // 
-            this.cToolStripMenuItem.Name = "cToolStripMenuItem";
-            this.cToolStripMenuItem.Size = new System.Drawing.Size(240, 22);
-            this.cToolStripMenuItem.Text = "E&xit";
-            this.cToolStripMenuItem.Click += new System.EventHandler(this.cToolStripMenuItem_Click);
+            this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
+            this.exitToolStripMenuItem.Size = new System.Drawing.Size(240, 22);
+            this.exitToolStripMenuItem.Text = "E&xit";
+            this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
             // 
             // viewToolStripMenuItem
             // 

@@ -242,7 +242,7 @@ namespace VPNPolicyTool.GUI
                 e.Cancel = true;
             }
         }
-        private void cToolStripMenuItem_Click(object sender, EventArgs e) {
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e) {
             // Application.Exit still raises FormClosing, so the same confirmation appears for this
             // menu item.
             Application.Exit();

@@ -229,7 +229,7 @@ namespace VPNPolicyTool.GUI
         private Panel ikePanel;
         private TextBox wizGWAddressTB;
         private ToolStripMenuItem fileToolStripMenuItem;
-        private ToolStripMenuItem cToolStripMenuItem;
+        private ToolStripMenuItem exitToolStripMenuItem;
         private Label label12;
         private TextBox advIPsecSelTB;
         private ToolStripMenuItem loadToolStripMenuItem;
