@@ -18,16 +18,16 @@ namespace VPNPolicyTool.Engine {
             if (index >= policy.CACerts.Count) {
                 return "";
             }
-            CACertInfo temp = (CACertInfo)policy.CACerts[index];
+            CACertInfo caCert = (CACertInfo)policy.CACerts[index];
             if (paramName == CommonDefinition.CA_FORMAT) {
-                return temp.Format;
+                return caCert.Format;
             }
             // An empty CertPath falls through to Data, so callers asking for the path get the
             // stored data value instead.
-            if ((paramName == CommonDefinition.CA_CERT_PATH) && (temp.CertPath.Length != 0)) {
-                return temp.CertPath;
+            if ((paramName == CommonDefinition.CA_CERT_PATH) && (caCert.CertPath.Length != 0)) {
+                return caCert.CertPath;
             }
-            return temp.Data;
+            return caCert.Data;
         }
         #endregion
         #region modify ca cert info
@@ -52,8 +52,7 @@ namespace VPNPolicyTool.Engine {
                     // each generated name gets a new number within this process.
                     data = ConvertPEMtoDER(data, System.IO.Path.GetFileNameWithoutExtension(data) + CommonDefinition.CA_DEFAULT_NAME + myCAIndex++ + System.IO.Path.GetExtension(data));
                 } else if ((!match.Success)) {
-                    string dataTemp = data;
-                    data = DataHandler.CreateTempCA(dataTemp, certName + CommonDefinition.CA_DEFAULT_NAME + myCAIndex++ + System.IO.Path.GetExtension(data));
+                    data = DataHandler.CreateTempCA(data, certName + CommonDefinition.CA_DEFAULT_NAME + myCAIndex++ + System.IO.Path.GetExtension(data));
                 }
             }
             CACertInfo myCAcert;
@@ -105,9 +104,9 @@ namespace VPNPolicyTool.Engine {
             policy.UserCerts.Clear();
         }
         internal static void ModifyUserCertInfo(VPNPolicy policy, string paramName, int index, string value) {
-            UserCertInfo temp;
+            UserCertInfo userCert;
             if (index < policy.UserCerts.Count) {
-                temp = (UserCertInfo)policy.UserCerts[index];
+                userCert = (UserCertInfo)policy.UserCerts[index];
                 // Conversion is skipped when a PKCS#12 bundle path is set. The converted file name
                 // is the whole source path plus the CER suffix; only its file name part is kept.
                 if (paramName == CommonDefinition.USER_CERT_DATA && value != "" && policy.PKCS12FilePath == "" && !IsDerFormat(value)) {
@@ -116,22 +115,22 @@ namespace VPNPolicyTool.Engine {
                 // Setting binary certificate or key data clears the name, key length and subject
                 // DN parameters, and setting any of those clears the binary data and paths. The
                 // two ways of describing a user certificate never coexist.
-                if (paramName == CommonDefinition.USER_CERT_DATA && temp.CertPath != value) {
-                    RemoveNonBINParams(temp);
+                if (paramName == CommonDefinition.USER_CERT_DATA && userCert.CertPath != value) {
+                    RemoveNonBINParams(userCert);
                     // Values already carrying the default name suffix are assumed to be in the
                     // temp folder and are not copied again.
                     if (!(value.EndsWith(CommonDefinition.USER_CERT_DEFAULT_NAME))) {
                         DataHandler.CreateTempUserCert(ref value);
                     }
-                } else if (paramName == CommonDefinition.PRIVATE_KEY_DATA && temp.KeyPath != value) {
-                    RemoveNonBINParams(temp);
+                } else if (paramName == CommonDefinition.PRIVATE_KEY_DATA && userCert.KeyPath != value) {
+                    RemoveNonBINParams(userCert);
                     if (!(value.EndsWith(CommonDefinition.PRIVATE_KEY_DEFAULT_NAME))) {
                         DataHandler.CreateTempPrivateKey(ref value);
                     }
                 } else if (paramName == CommonDefinition.USER_CERT_RFC822NAME || paramName == CommonDefinition.PRIVATE_KEY_LENGTH || paramName == CommonDefinition.USER_CERT_SUBJ_DN) {
-                    removeBINParams(temp);
+                    removeBINParams(userCert);
                 }
-                temp.SetParameter(paramName, value);
+                userCert.SetParameter(paramName, value);
             } else {
                 UserCertInfo myNewUserCert = new UserCertInfo();
                 if (paramName == CommonDefinition.USER_CERT_DATA && value != "" && policy.PKCS12FilePath == "" && !IsDerFormat(value)) {
@@ -162,22 +161,22 @@ namespace VPNPolicyTool.Engine {
                 // Returns null here, unlike the CA getter, which returns an empty string.
                 return null;
             }
-            UserCertInfo temp = (UserCertInfo)policy.UserCerts[index];
+            UserCertInfo userCert = (UserCertInfo)policy.UserCerts[index];
             if (paramName == CommonDefinition.USER_CERT_PATH) {
-                string certPath = temp.CertPath;
+                string certPath = userCert.CertPath;
                 if (certPath != "") {
                     return certPath;
                 }
                 // With no stored path, the path query falls back to the data parameter.
                 paramName = CommonDefinition.USER_CERT_DATA;
             } else if (paramName == CommonDefinition.PRIVATE_KEY_PATH) {
-                string keyPath = temp.KeyPath;
+                string keyPath = userCert.KeyPath;
                 if (keyPath != "") {
                     return keyPath;
                 }
                 paramName = CommonDefinition.PRIVATE_KEY_DATA;
             }
-            return temp.GetParameter(paramName);
+            return userCert.GetParameter(paramName);
         }
         #endregion
         #region Common Functions for CA and User certs
@@ -295,10 +294,10 @@ namespace VPNPolicyTool.Engine {
                 }
                 int bytesRead = 0;
                 byte[] buffer = new byte[1000];
-                System.IO.FileInfo temp = new System.IO.FileInfo(derFilePath);
+                System.IO.FileInfo derFile = new System.IO.FileInfo(derFilePath);
                 // FileInfo.Delete does nothing when the file is absent, so the CreateNew below
                 // only fails if something recreates the file in between.
-                temp.Delete();
+                derFile.Delete();
                 System.IO.FileStream fs = new System.IO.FileStream(derFilePath, System.IO.FileMode.CreateNew);
                 System.IO.BinaryWriter writer = new System.IO.BinaryWriter(fs);
                 // ReadBase64 returns decoded bytes in chunks of at most 50 into a 1000-byte
@@ -327,9 +326,9 @@ namespace VPNPolicyTool.Engine {
         /// true, after a message box, which makes callers skip conversion.
         /// </summary>
         internal static bool IsDerFormat(string cert) {
-            System.IO.StreamReader RootCertFile = null;
+            System.IO.StreamReader certFile = null;
             try {
-                RootCertFile = System.IO.File.OpenText(cert);
+                certFile = System.IO.File.OpenText(cert);
             } catch (Exception ex) {
                 System.Windows.Forms.MessageBox.Show(CommonDefinition.FILE_OPEN_ERROR + " " + ex.Message);
                 return true;
@@ -337,15 +336,15 @@ namespace VPNPolicyTool.Engine {
             bool isDer = false;
             // ReadLine returns null at end of file, which counts as a line without the header, so
             // an empty or one-line file is treated as binary.
-            if (!((RootCertFile.ReadLine() ?? "").StartsWith(BASE64FILE_BG_HDR))) {
+            if (!((certFile.ReadLine() ?? "").StartsWith(BASE64FILE_BG_HDR))) {
                 isDer = true;
-                if ((RootCertFile.ReadLine() ?? "").StartsWith(BASE64FILE_BG_HDR)) {
+                if ((certFile.ReadLine() ?? "").StartsWith(BASE64FILE_BG_HDR)) {
                     isDer = false;
                 }
             } else {
                 isDer = false;
             }
-            RootCertFile.Close();
+            certFile.Close();
             return isDer;
         }
         #endregion

@@ -110,7 +110,7 @@ namespace VPNPolicyTool.Engine
                     {
                         using (polFile)
                         {
-                            policy.VPNPolicyFactor(polFile);
+                            policy.ReadPolicyFile(polFile);
                         }
                     }
                 }
@@ -141,7 +141,7 @@ namespace VPNPolicyTool.Engine
                 {
                     // The stream from File.Open is handed over without being disposed here, so the
                     // file can stay open after the call.
-                    policy.VPNPolicyFactor(File.Open(fileName, FileMode.Open));
+                    policy.ReadPolicyFile(File.Open(fileName, FileMode.Open));
                     return true;
                 }
                 // Names with neither extension are rejected without a message.
@@ -258,7 +258,7 @@ namespace VPNPolicyTool.Engine
                     if (name.EndsWith(CommonDefinition.POL_FILE))
                     {
                         // These streams are passed on without being closed here.
-                        policy.VPNPolicyFactor(File.OpenRead(name));
+                        policy.ReadPolicyFile(File.OpenRead(name));
                     }
                     else if (name.EndsWith(CommonDefinition.PIN_FILE))
                     {

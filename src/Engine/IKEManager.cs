@@ -144,13 +144,11 @@ namespace VPNPolicyTool.Engine
 			
 			if (eap == null )
 			{
-				string[] itemss = {CommonDefinition.GUI_IKEV1_MAIN, CommonDefinition.GUI_IKEV1_AGGR, CommonDefinition.GUI_IKEV2_MAIN};
-				items = itemss;
+				items = new string[] {CommonDefinition.GUI_IKEV1_MAIN, CommonDefinition.GUI_IKEV1_AGGR, CommonDefinition.GUI_IKEV2_MAIN};
 			}
 			else
 			{
-				string[] itemss = {CommonDefinition.GUI_IKEV2_MAIN};
-				items = itemss;
+				items = new string[] {CommonDefinition.GUI_IKEV2_MAIN};
 			}
 			return items;
 		}

@@ -34,56 +34,56 @@ namespace VPNPolicyTool.Engine
 			if (paramName == CommonDefinition.IPSEC_SA_NAME)
 				return ipsecSA.Name;
 
-			string condition = ipsecSA.GetParameter(paramName);
+			string paramValue = ipsecSA.GetParameter(paramName);
 
 			//convert value from policy file to one that is desplyed on GUI
 			//i.e.:IPsec|AES|128 in policy file -?-> AES-128 on GUI
 			if (paramName == CommonDefinition.IPSEC_ENC_ALG)
 			{
-				if (condition == CommonDefinition.IPSEC_3DES)
+				if (paramValue == CommonDefinition.IPSEC_3DES)
 				{
-					condition = CommonDefinition.GUI_IPSEC_3DES;
+					paramValue = CommonDefinition.GUI_IPSEC_3DES;
 				}
-				else if (condition == CommonDefinition.IPSEC_DES)
+				else if (paramValue == CommonDefinition.IPSEC_DES)
 				{
-					condition = CommonDefinition.GUI_IPSEC_DES;
+					paramValue = CommonDefinition.GUI_IPSEC_DES;
 				}
-				else if (condition == CommonDefinition.IPSEC_AES)
+				else if (paramValue == CommonDefinition.IPSEC_AES)
 				{
 					// AES is stored as one algorithm plus a separate key size. Any size other than
 					// the 128 and 192 values is shown as AES-256.
 					string enc_keysize = ipsecSA.GetParameter(CommonDefinition.IPSEC_MAX_ENC_BITS);
 					if(enc_keysize == CommonDefinition.IPSEC_AES128)
 					{
-						condition = CommonDefinition.GUI_IPSEC_AES128;
+						paramValue = CommonDefinition.GUI_IPSEC_AES128;
 					}
 					else if(enc_keysize == CommonDefinition.IPSEC_AES192)
 					{
-						condition = CommonDefinition.GUI_IPSEC_AES192;
+						paramValue = CommonDefinition.GUI_IPSEC_AES192;
 					}
 					else
 					{
-						condition = CommonDefinition.GUI_IPSEC_AES256;
+						paramValue = CommonDefinition.GUI_IPSEC_AES256;
 					}
 				}
-				else if (condition == CommonDefinition.IPSEC_NULL)
+				else if (paramValue == CommonDefinition.IPSEC_NULL)
 				{
-					condition = CommonDefinition.GUI_IPSEC_NULL;
+					paramValue = CommonDefinition.GUI_IPSEC_NULL;
 				}
 			}
 			else if (paramName == CommonDefinition.IPSEC_AUTH_ALG)
 			{
-				if (condition == CommonDefinition.IPSEC_MD5)
+				if (paramValue == CommonDefinition.IPSEC_MD5)
 				{
-					condition = CommonDefinition.GUI_IPSEC_MD5;
+					paramValue = CommonDefinition.GUI_IPSEC_MD5;
 				}
-				if (condition == CommonDefinition.IPSEC_SHA1)
+				if (paramValue == CommonDefinition.IPSEC_SHA1)
 				{
-					condition = CommonDefinition.GUI_IPSEC_SHA1;
+					paramValue = CommonDefinition.GUI_IPSEC_SHA1;
 				}
 			}
 
-			return condition;
+			return paramValue;
 		}
 
 		private static string CreateRemoteID(string address, string netmask)
@@ -97,16 +97,16 @@ namespace VPNPolicyTool.Engine
 			foreach (string one_val in nmask_parts)
 			{
 				//get 255 integer
-				byte integer = byte.Parse(one_val);
+				byte octet = byte.Parse(one_val);
 
 				//convert to binary string
-				string bin_val = Convert.ToString(integer, 2);
+				string bin_val = Convert.ToString(octet, 2);
 
 				//remove zero
-				string val_1 = bin_val.Replace("0", "");
+				string one_bits = bin_val.Replace("0", "");
 
 				//count the bits
-				num_bits_mask += val_1.Length;
+				num_bits_mask += one_bits.Length;
 			}
 
 			return address + "/" + num_bits_mask;

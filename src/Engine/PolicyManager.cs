@@ -282,9 +282,9 @@ namespace VPNPolicyTool.Engine
 			// CreateTempFiles takes the policy by ref and may replace it, so the field is passed
 			// rather than a copy. An empty result means nothing was written, and returning here
 			// leaves no package and no cleanup to do.
-			string polContent = myDataHandler.CreateTempFiles(ref myVPNPolicy);
+			string vpnFilePath = myDataHandler.CreateTempFiles(ref myVPNPolicy);
 
-			if (polContent.Length == 0)
+			if (vpnFilePath.Length == 0)
 				return;
 
 			// The package entries are collected in this order: PIN file, policy file, CA
@@ -303,7 +303,7 @@ namespace VPNPolicyTool.Engine
 
 			// Temporary files are deleted only after compression has read them. An exception in
 			// CompressFile skips the delete and leaves them behind.
-			myDataHandler.CompressFile(fileList, polContent);
+			myDataHandler.CompressFile(fileList, vpnFilePath);
 			myDataHandler.DeleteTempFiles();
 		}
 
@@ -421,14 +421,14 @@ namespace VPNPolicyTool.Engine
 		/// <summary>
 		/// The policy is passed by ref, so the manager may replace the reference held here.
 		/// </summary>
-		internal void MoveIKEProposalUp(int mySelectedNodeIndex)
+		internal void MoveIKEProposalUp(int selectedNodeIndex)
 		{
-			IKEManager.MoveIKEProposalUp(ref myVPNPolicy, mySelectedNodeIndex);
+			IKEManager.MoveIKEProposalUp(ref myVPNPolicy, selectedNodeIndex);
 		}
 
-		internal void MoveIPsecSAUp(int mySelectedNodeIndex)
+		internal void MoveIPsecSAUp(int selectedNodeIndex)
 		{
-			IPsecManager.MoveSAUp(ref myVPNPolicy, mySelectedNodeIndex);			
+			IPsecManager.MoveSAUp(ref myVPNPolicy, selectedNodeIndex);			
 		}
 
 		internal void ClearRemoteSelectors()

@@ -45,10 +45,10 @@ namespace VPNPolicyTool.Policy
         /// <summary>
         /// Reads a policy file and fills in VPN policy and info data.
         /// </summary>
-        /// <param name="VPNPolicyStream">the input policy file stream</param>
-        public void VPNPolicyFactor(Stream VPNPolicyStream)
+        /// <param name="policyStream">the input policy file stream</param>
+        public void ReadPolicyFile(Stream policyStream)
         {
-            using (StreamReader sr = new StreamReader(VPNPolicyStream))
+            using (StreamReader sr = new StreamReader(policyStream))
             {
                 // Sections must appear in this order: info, IPsec, the optional IKE header, IKE
                 // parameters, then optional CA and user cert sections; a missing required header

@@ -28,7 +28,7 @@ namespace VPNPolicyTool.Tests
         private static VPNPolicy Read(string content)
         {
             VPNPolicy policy = new VPNPolicy();
-            policy.VPNPolicyFactor(new MemoryStream(Encoding.GetEncoding(28591).GetBytes(content)));
+            policy.ReadPolicyFile(new MemoryStream(Encoding.GetEncoding(28591).GetBytes(content)));
             return policy;
         }
 
