@@ -180,14 +180,14 @@ namespace VPNPolicyTool.Engine {
         }
         #endregion
         #region Common Functions for CA and User certs
-        internal static void GetCACertPaths(VPNPolicy policy, ref System.Collections.ArrayList files) {
+        internal static void GetCACertPaths(VPNPolicy policy, System.Collections.ArrayList files) {
             foreach (CACertInfo cert in policy.CACerts) {
                 if (cert.Format == CommonDefinition.CA_FORMAT_BIN) {
                     files.Add(cert.CertPath);
                 }
             }
         }
-        internal static void GetUserCertPaths(VPNPolicy policy, ref System.Collections.ArrayList files) {
+        internal static void GetUserCertPaths(VPNPolicy policy, System.Collections.ArrayList files) {
             foreach (UserCertInfo cert in policy.UserCerts) {
                 // Both cert and key paths are added for binary-format entries, whatever the key's
                 // own format.
@@ -225,7 +225,7 @@ namespace VPNPolicyTool.Engine {
                 }
             }
         }
-        internal static System.Collections.ArrayList GetCACertNames(ref VPNPolicy policy) {
+        internal static System.Collections.ArrayList GetCACertNames(VPNPolicy policy) {
             System.Collections.ArrayList names = new System.Collections.ArrayList();
             foreach (CACertInfo certInfo in policy.CACerts) {
                 if (certInfo.Format == CommonDefinition.CA_FORMAT_BIN) {
@@ -234,7 +234,7 @@ namespace VPNPolicyTool.Engine {
             }
             return names;
         }
-        internal static System.Collections.ArrayList GetUserCertNames(ref VPNPolicy policy) {
+        internal static System.Collections.ArrayList GetUserCertNames(VPNPolicy policy) {
             System.Collections.ArrayList names = new System.Collections.ArrayList();
             foreach (UserCertInfo userCertInfo in policy.UserCerts) {
                 if (userCertInfo.GetParameter(CommonDefinition.USER_CERT_FORMAT) == CommonDefinition.USER_CERT_FORMAT_BIN) {
@@ -243,7 +243,7 @@ namespace VPNPolicyTool.Engine {
             }
             return names;
         }
-        internal static System.Collections.ArrayList GetPrivateKeyNames(ref VPNPolicy policy) {
+        internal static System.Collections.ArrayList GetPrivateKeyNames(VPNPolicy policy) {
             System.Collections.ArrayList names = new System.Collections.ArrayList();
             foreach (UserCertInfo userCertInfo in policy.UserCerts) {
                 if (userCertInfo.GetParameter(CommonDefinition.PRIVATE_KEY_FORMAT) == CommonDefinition.PRIVATE_KEY_FORMAT_BIN) {
@@ -386,7 +386,7 @@ namespace VPNPolicyTool.Engine {
             }
             return "";
         }
-        internal static void GetICACertPaths(ref System.Collections.ArrayList files) {
+        internal static void GetICACertPaths(System.Collections.ArrayList files) {
             foreach (object ica in myIntermediateCAs) {
                 files.Add(ica);
             }

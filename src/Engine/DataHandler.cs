@@ -38,7 +38,7 @@ namespace VPNPolicyTool.Engine
         }
 
         // let user select target file - send policy to GenerateVPNFile - user compresses volatile files
-        public string CreateTempFiles(ref VPNPolicy policy)
+        public string CreateTempFiles(VPNPolicy policy)
         {
             SaveFileDialog saveFileDlg = new SaveFileDialog();
             saveFileDlg.FilterIndex = 2;
@@ -82,7 +82,7 @@ namespace VPNPolicyTool.Engine
             }
         }
 
-        public bool ReadPolicyFromFile(ref VPNPolicy policy)
+        public bool ReadPolicyFromFile(VPNPolicy policy)
         {
             Stream polFile = null;
 
@@ -102,7 +102,7 @@ namespace VPNPolicyTool.Engine
                     {
                         // A .vpn package is unpacked into the temp folder instead of being read
                         // directly.
-                        return DecompressVPNFile(openFileDlg.FileName, ref policy);
+                        return DecompressVPNFile(openFileDlg.FileName, policy);
                     }
                     // VPN profiles end
 
@@ -127,14 +127,14 @@ namespace VPNPolicyTool.Engine
         }
 
         // A different read method, that doesn't need user to enter file path... used for load configuration files
-        internal bool ReadPolicyFromFile(ref VPNPolicy policy, string fileName)
+        internal bool ReadPolicyFromFile(VPNPolicy policy, string fileName)
         {
             try
             {
                 // VPN profiles start
                 if (fileName.EndsWith(CommonDefinition.VPN_FILE))
                 {
-                    return DecompressVPNFile(fileName, ref policy);
+                    return DecompressVPNFile(fileName, policy);
                 }
                 // VPN profiles end
                 else if (fileName.EndsWith(CommonDefinition.POL_FILE))
@@ -214,7 +214,7 @@ namespace VPNPolicyTool.Engine
             }
         }
 
-        private bool DecompressVPNFile(string sourceFile, ref VPNPolicy policy)
+        private bool DecompressVPNFile(string sourceFile, VPNPolicy policy)
         {
             ZipInputStream profileFile = new ZipInputStream(File.Open(sourceFile, FileMode.Open));
             ZipEntry theEntry = null;
@@ -290,7 +290,7 @@ namespace VPNPolicyTool.Engine
             
             // This runs after every entry is extracted, so the cert names come from the fully
             // loaded policy.
-            UpdateCertPaths(readFiles, ref policy);
+            UpdateCertPaths(readFiles, policy);
             return true;
         }
 
@@ -298,11 +298,11 @@ namespace VPNPolicyTool.Engine
          /// Each extracted cert or key is matched by file name against the names the policy
          /// references. Anything unmatched is added as an extra CA.
          /// </summary>
-         private void UpdateCertPaths(ArrayList certFiles, ref VPNPolicy policy)
+         private void UpdateCertPaths(ArrayList certFiles, VPNPolicy policy)
          {
-             ArrayList caCertNames = CertManager.GetCACertNames(ref policy);
-             ArrayList userCertNames = CertManager.GetUserCertNames(ref policy);
-             ArrayList privateKeyNames = CertManager.GetPrivateKeyNames(ref policy);
+             ArrayList caCertNames = CertManager.GetCACertNames(policy);
+             ArrayList userCertNames = CertManager.GetUserCertNames(policy);
+             ArrayList privateKeyNames = CertManager.GetPrivateKeyNames(policy);
 
              foreach (string certFile in certFiles)
              {

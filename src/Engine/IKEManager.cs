@@ -52,7 +52,7 @@ namespace VPNPolicyTool.Engine
 				value == CommonDefinition.IKE_TRUE && 
 				policy.IKESection.GetIKEParameter(CommonDefinition.IKE_VERSION) == CommonDefinition.IKE_IKEV2)
 			{
-				IPsecManager.ClearRemoteSelectors(ref policy);
+				IPsecManager.ClearRemoteSelectors(policy);
 			}
 		}
 
@@ -512,7 +512,7 @@ namespace VPNPolicyTool.Engine
 		/// The caller must pass an index of 1 or higher; the proposal is removed and then inserted
 		/// one place earlier. For example, index 2 moves to index 1.
 		/// </summary>
-		internal static void MoveIKEProposalUp(ref VPNPolicy policy, int selectedNode)
+		internal static void MoveIKEProposalUp(VPNPolicy policy, int selectedNode)
 		{
 			IKEProposal up;
 			up = (IKEProposal)policy.IKESection.IKEProposals[selectedNode];

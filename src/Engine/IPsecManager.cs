@@ -157,16 +157,16 @@ namespace VPNPolicyTool.Engine
 
 			ipsecSA.SetParameter
 				(CommonDefinition.IPSEC_ENC_ALG, 
-				ConvertToPolValue(ref values[CommonDefinition.IPSEC_ENC_ALG_INDEX]));
+				ConvertToPolValue(values[CommonDefinition.IPSEC_ENC_ALG_INDEX]));
 
 			// The key size is kept as its own parameter, next to the algorithm. For anything other
 			// than the three AES labels it is written as an empty value.
 			ipsecSA.SetParameter(CommonDefinition.IPSEC_MAX_ENC_BITS, 
-				GetMaxEncryptBits(ref values[CommonDefinition.IPSEC_ENC_ALG_INDEX]));
+				GetMaxEncryptBits(values[CommonDefinition.IPSEC_ENC_ALG_INDEX]));
 
 			ipsecSA.SetParameter
 				(CommonDefinition.IPSEC_AUTH_ALG, 
-				ConvertToPolValue(ref values[CommonDefinition.IPSEC_AUTH_ALG_INDEX]));
+				ConvertToPolValue(values[CommonDefinition.IPSEC_AUTH_ALG_INDEX]));
 
 			// Fewer than 12 values updates only the algorithm fields. Lifetimes, replay window and
 			// flags are left as they were.
@@ -190,20 +190,20 @@ namespace VPNPolicyTool.Engine
 
 			// Each flag is present only while its value is "ON". Any other value removes it from
 			// the SA.
-			AddOrRemoveParameter(ref ipsecSA, ref CommonDefinition.IPSEC_PFS, 
-				ref values[CommonDefinition.IPSEC_PFS_INDEX]);
+			AddOrRemoveParameter(ipsecSA, CommonDefinition.IPSEC_PFS, 
+				values[CommonDefinition.IPSEC_PFS_INDEX]);
 
-			AddOrRemoveParameter(ref ipsecSA, ref CommonDefinition.IPSEC_LOCAL_PORT_SPEC, 
-				ref values[CommonDefinition.IPSEC_LOCAL_PORT_SPEC_INDEX]);
+			AddOrRemoveParameter(ipsecSA, CommonDefinition.IPSEC_LOCAL_PORT_SPEC, 
+				values[CommonDefinition.IPSEC_LOCAL_PORT_SPEC_INDEX]);
 
-			AddOrRemoveParameter(ref ipsecSA, ref CommonDefinition.IPSEC_REMOTE_PORT_SPEC, 
-				ref values[CommonDefinition.IPSEC_REMOTE_PORT_SPEC_INDEX]);
+			AddOrRemoveParameter(ipsecSA, CommonDefinition.IPSEC_REMOTE_PORT_SPEC, 
+				values[CommonDefinition.IPSEC_REMOTE_PORT_SPEC_INDEX]);
 
-			AddOrRemoveParameter(ref ipsecSA, ref CommonDefinition.IPSEC_PROTOCOL_SPEC, 
-				ref values[CommonDefinition.IPSEC_PROTOCOL_SPEC_INDEX]);
+			AddOrRemoveParameter(ipsecSA, CommonDefinition.IPSEC_PROTOCOL_SPEC, 
+				values[CommonDefinition.IPSEC_PROTOCOL_SPEC_INDEX]);
 
-			AddOrRemoveParameter(ref ipsecSA, ref CommonDefinition.IPSEC_SRC_SPEC, 
-				ref values[CommonDefinition.IPSEC_SOURCE_ADDRESS_SPEC_INDEX]);
+			AddOrRemoveParameter(ipsecSA, CommonDefinition.IPSEC_SRC_SPEC, 
+				values[CommonDefinition.IPSEC_SOURCE_ADDRESS_SPEC_INDEX]);
 		}
 
 
@@ -239,7 +239,7 @@ namespace VPNPolicyTool.Engine
 		/// <summary>
 		/// Only the AES labels carry a key size.
 		/// </summary>
-		private static string GetMaxEncryptBits(ref string encAlg)
+		private static string GetMaxEncryptBits(string encAlg)
 		{
 			//if encAlg is AES, max bits is 128, 192, 256
 			if (encAlg == CommonDefinition.GUI_IPSEC_AES128)
@@ -256,7 +256,7 @@ namespace VPNPolicyTool.Engine
 		/// Maps an on-screen label back to its policy file value. Every AES label maps to the same
 		/// algorithm value, and an unknown label gives an empty string.
 		/// </summary>
-		private static string ConvertToPolValue(ref string paramValue)
+		private static string ConvertToPolValue(string paramValue)
 		{
 			if (paramValue == CommonDefinition.GUI_IPSEC_DES)
 				return CommonDefinition.IPSEC_DES;
@@ -281,7 +281,7 @@ namespace VPNPolicyTool.Engine
 			return "";
 		}
 		
-		private static void AddOrRemoveParameter(ref IPsecSA ipsecSA, ref string paramName, ref string paramValue)
+		private static void AddOrRemoveParameter(IPsecSA ipsecSA, string paramName, string paramValue)
 		{
 			// An "ON" flag is stored with an empty value, so only its presence carries meaning.
 			if (paramValue == "ON")
@@ -461,7 +461,7 @@ namespace VPNPolicyTool.Engine
 			CreateDefaultSelectors(policy, sa_name);
 		}
 
-		internal static void MoveSAUp(ref VPNPolicy policy, int selectedNode)
+		internal static void MoveSAUp(VPNPolicy policy, int selectedNode)
 		{
 			// selectedNode must be at least 1 and below the count. The item is taken out before it
 			// is put back one place earlier.
@@ -470,7 +470,7 @@ namespace VPNPolicyTool.Engine
 			policy.IPsecSection.IPsecSAs.Insert(selectedNode - 1, saToMove);
 		}
 
-		internal static void ClearRemoteSelectors(ref VPNPolicy policy)
+		internal static void ClearRemoteSelectors(VPNPolicy policy)
 		{
 			// Only remote selectors are reset. Their SA and gateway are kept.
 			foreach(IPsecSelector current_selector in policy.IPsecSection.IPsecSelectors)

@@ -279,10 +279,9 @@ namespace VPNPolicyTool.Engine
 		/// </summary>
 		internal void GenerateVPNPolicy() 
 		{
-			// CreateTempFiles takes the policy by ref and may replace it, so the field is passed
-			// rather than a copy. An empty result means nothing was written, and returning here
-			// leaves no package and no cleanup to do.
-			string vpnFilePath = myDataHandler.CreateTempFiles(ref myVPNPolicy);
+			// An empty result means nothing was written, and returning here leaves no package and
+			// no cleanup to do.
+			string vpnFilePath = myDataHandler.CreateTempFiles(myVPNPolicy);
 
 			if (vpnFilePath.Length == 0)
 				return;
@@ -294,9 +293,9 @@ namespace VPNPolicyTool.Engine
 			fileList.Add(myDataHandler.pinFilePath);
 			fileList.Add(myDataHandler.polFilePath);
 
-			CertManager.GetCACertPaths(myVPNPolicy, ref fileList);
-			CertManager.GetUserCertPaths(myVPNPolicy, ref fileList);
-			CertManager.GetICACertPaths(ref fileList);
+			CertManager.GetCACertPaths(myVPNPolicy, fileList);
+			CertManager.GetUserCertPaths(myVPNPolicy, fileList);
+			CertManager.GetICACertPaths(fileList);
 
 			fileList.Add(myVPNPolicy.PKCS12FilePath);
 			fileList.Add(myVPNPolicy.VPCFilePath);
@@ -313,7 +312,7 @@ namespace VPNPolicyTool.Engine
 
 			// The current policy is replaced only when the read succeeds. A failed load leaves the
 			// edited policy untouched.
-			if (myDataHandler.ReadPolicyFromFile(ref newPolicy)) 
+			if (myDataHandler.ReadPolicyFromFile(newPolicy)) 
 			{
 				myVPNPolicy = newPolicy;
 				return true;
@@ -326,7 +325,7 @@ namespace VPNPolicyTool.Engine
 		{
 			VPNPolicy newPolicy = new VPNPolicy();
 
-			if (myDataHandler.ReadPolicyFromFile(ref newPolicy, fileName))
+			if (myDataHandler.ReadPolicyFromFile(newPolicy, fileName))
 			{
 				myVPNPolicy = newPolicy;
 				return (true);
@@ -418,22 +417,19 @@ namespace VPNPolicyTool.Engine
 				return false;
 		}
 
-		/// <summary>
-		/// The policy is passed by ref, so the manager may replace the reference held here.
-		/// </summary>
 		internal void MoveIKEProposalUp(int selectedNodeIndex)
 		{
-			IKEManager.MoveIKEProposalUp(ref myVPNPolicy, selectedNodeIndex);
+			IKEManager.MoveIKEProposalUp(myVPNPolicy, selectedNodeIndex);
 		}
 
 		internal void MoveIPsecSAUp(int selectedNodeIndex)
 		{
-			IPsecManager.MoveSAUp(ref myVPNPolicy, selectedNodeIndex);			
+			IPsecManager.MoveSAUp(myVPNPolicy, selectedNodeIndex);			
 		}
 
 		internal void ClearRemoteSelectors()
 		{
-			IPsecManager.ClearRemoteSelectors(ref myVPNPolicy);	
+			IPsecManager.ClearRemoteSelectors(myVPNPolicy);	
 		}
 	}
 }

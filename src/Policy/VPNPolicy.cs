@@ -519,7 +519,7 @@ namespace VPNPolicyTool.Policy
         /// <param name="sr">Stream Reader</param>
         /// <param name="line">The first line of a section</param>
         /// <returns>contents of a section of a file</returns>
-        private string ReadInfoSection(ref StreamReader sr, ref string line)
+        private string ReadInfoSection(StreamReader sr, ref string line)
         {
             line = sr.ReadLine();
             string s = "";
@@ -545,7 +545,7 @@ namespace VPNPolicyTool.Policy
             string line = sr.ReadLine();
             while (line != null)
             {
-                myPolicyInfo.SetInfoParameter(line, ReadInfoSection(ref sr, ref line));
+                myPolicyInfo.SetInfoParameter(line, ReadInfoSection(sr, ref line));
             }
             sr.Close();
         }

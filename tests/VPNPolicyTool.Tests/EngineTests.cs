@@ -127,7 +127,7 @@ namespace VPNPolicyTool.Tests
                 CertManager.ModifyCACertInfo(policy, 0, CommonDefinition.CA_FORMAT_BIN, CommonDefinition.CA_DEFAULT_DATA);
                 Assert.Equal(CommonDefinition.CA_DEFAULT_DATA, CertManager.GetCACertInfoParameter(policy, CommonDefinition.CA_CERT_PATH, 0));
                 ArrayList paths = new ArrayList();
-                CertManager.GetCACertPaths(policy, ref paths);
+                CertManager.GetCACertPaths(policy, paths);
                 Assert.Equal(new object[] { "" }, paths.ToArray());
 
                 string ica = files.File("ica-7.cer", WizardTests.CaDer);

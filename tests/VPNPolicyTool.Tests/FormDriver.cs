@@ -80,9 +80,9 @@ namespace VPNPolicyTool.Tests
             write.Invoke(handler, new object[] { policy.GetPolicyFileContent(), Path.Combine(Dir, policy.PolicyName + ".pol") });
             write.Invoke(handler, new object[] { policy.GetInfoFileContent(), Path.Combine(Dir, policy.PolicyName + ".pin") });
             ArrayList files = new ArrayList { handler.pinFilePath, handler.polFilePath };
-            CertManager.GetCACertPaths(policy, ref files);
-            CertManager.GetUserCertPaths(policy, ref files);
-            CertManager.GetICACertPaths(ref files);
+            CertManager.GetCACertPaths(policy, files);
+            CertManager.GetUserCertPaths(policy, files);
+            CertManager.GetICACertPaths(files);
             files.Add(policy.PKCS12FilePath);
             files.Add(policy.VPCFilePath);
             handler.CompressFile(files, vpnFile);
