@@ -43,15 +43,15 @@ namespace VPNPolicyTool.Engine
             SaveFileDialog saveFileDlg = new SaveFileDialog();
             saveFileDlg.FilterIndex = 2;
             saveFileDlg.RestoreDirectory = true;
-            saveFileDlg.FileName = policy.PolicyName + ".vpn";
+            saveFileDlg.FileName = policy.PolicyName + CommonDefinition.VPN_FILE;
             saveFileDlg.Filter = "vpn files (*.vpn)|*.vpn";
 
             if (saveFileDlg.ShowDialog() == DialogResult.OK)
             {
                 // must not be relative because it might save not to a subdir!! (bug found!)
                 string policyFolder = Path.GetDirectoryName(saveFileDlg.FileName) + "\\";
-                writeToFile(policy.GetPolicyFileContent(), policyFolder + policy.PolicyName + ".pol");
-                writeToFile(policy.GetInfoFileContent(), policyFolder + policy.PolicyName + ".pin");
+                writeToFile(policy.GetPolicyFileContent(), policyFolder + policy.PolicyName + CommonDefinition.POL_FILE);
+                writeToFile(policy.GetInfoFileContent(), policyFolder + policy.PolicyName + CommonDefinition.PIN_FILE);
             }
             else
             {
@@ -72,11 +72,11 @@ namespace VPNPolicyTool.Engine
 
             // The extension decides which path is remembered for DeleteTempFiles; any other
             // extension is written but not tracked.
-            if (fileName.EndsWith(".pol"))
+            if (fileName.EndsWith(CommonDefinition.POL_FILE))
             {
                 polFilePath = fileName;
             }
-            if (fileName.EndsWith(".pin"))
+            if (fileName.EndsWith(CommonDefinition.PIN_FILE))
             {
                 pinFilePath = fileName;
             }
@@ -98,7 +98,7 @@ namespace VPNPolicyTool.Engine
                 try
                 {
                     // VPN profiles start
-                    if (openFileDlg.FileName.EndsWith(".vpn"))
+                    if (openFileDlg.FileName.EndsWith(CommonDefinition.VPN_FILE))
                     {
                         // A .vpn package is unpacked into the temp folder instead of being read
                         // directly.

@@ -331,7 +331,6 @@ namespace VPNPolicyTool.Engine
 			policy.IKESection.SetIKEParameter(CommonDefinition.IKE_ADDR,"");
 			policy.IKESection.SetIKEParameter(CommonDefinition.IKE_VERSION,CommonDefinition.IKE_IKEV1);
 			policy.IKESection.SetIKEParameter(CommonDefinition.IKE_MODE,CommonDefinition.IKE_MAIN_MODE);
-			return;
 		}	
 
 		public static void RemoveIKEProposal(VPNPolicy policy, int index)
@@ -505,7 +504,6 @@ namespace VPNPolicyTool.Engine
 			SetIKEParameterWithValue(policy, CommonDefinition.IKE_DPD_HEARTBEAT, CommonDefinition.IKE_DEFAULT_DPD_HEARTBEAT);
 			SetIKEParameterWithValue(policy, CommonDefinition.IKE_NAT_KEEPALIVE, CommonDefinition.IKE_DEFAULT_NAT_KEEPALIVE);
 			SetIKEParameterWithValue(policy, CommonDefinition.IKE_REKEY_THRESHOLD, CommonDefinition.IKE_DEFAULT_REKEY_THRESHOLD);
-			SetIKEParameterWithValue(policy, CommonDefinition.IKE_USE_INTERNAL_ADDR, CommonDefinition.IKE_TRUE);
 		}
 
 		/// <summary>

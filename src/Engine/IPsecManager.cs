@@ -478,8 +478,8 @@ namespace VPNPolicyTool.Engine
 				if(current_selector.GetParameter (CommonDefinition.IPSEC_SEL_TYPE) == 
 					CommonDefinition.IPSEC_SEL_REM)
 				{
-					current_selector.SetParameter(CommonDefinition.IPSEC_SEL_ADDR, "0.0.0.0");
-					current_selector.SetParameter(CommonDefinition.IPSEC_SEL_MASK, "0.0.0.0");
+					current_selector.SetParameter(CommonDefinition.IPSEC_SEL_ADDR, CommonDefinition.IPSEC_SEL_ZERO_ADDR);
+					current_selector.SetParameter(CommonDefinition.IPSEC_SEL_MASK, CommonDefinition.IPSEC_SEL_ZERO_ADDR);
 				}
 			}
 		}

@@ -365,7 +365,7 @@ namespace VPNPolicyTool.Engine
 
 		internal void SetDefaultParameters()
 		{
-			if (myDefaultParametersSet == true)
+			if (myDefaultParametersSet)
 				return;
 
 			IPsecManager.SetDefaultParameters(myVPNPolicy);

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using ICSharpCode.SharpZipLib.Zip;
 using VPNPolicyTool.Engine;
 using VPNPolicyTool.Policy;
 

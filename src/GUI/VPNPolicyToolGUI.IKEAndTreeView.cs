@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Resources;
-using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.GZip;
 using VPNPolicyTool.Engine;
 using ParameterType = VPNPolicyTool.Engine.CommonDefinition.ParameterType;
 using NodeType = VPNPolicyTool.Engine.CommonDefinition.NodeType;
@@ -569,7 +566,7 @@ namespace VPNPolicyTool.GUI
             //Information node
             policyTreeView.Nodes["infoNode"].Tag = NodeType.Root;
             
-            // Updates and shows the Tree View fir the first tinme
+            // Updates and shows the Tree View for the first time
             ActivatePanel(NodeType.Root);
             // Set only after every node group is built, so a build that fails partway is redone on
             // the next call.

@@ -179,8 +179,6 @@ namespace VPNPolicyTool.GUI
             myToolTip.SetToolTip(advIKEResponderLTCB, ToolTipStrings.ikeRespLifetime);
             // replay status
             myToolTip.SetToolTip(advIKEReplayStatusCB, ToolTipStrings.ikeRepStatus);
-            // replay status
-            myToolTip.SetToolTip(advIKEReplayStatusCB, ToolTipStrings.ikeRepStatus);
             // certificate store
             myToolTip.SetToolTip(advIKECertStoreCB, ToolTipStrings.ikeCertStore);
 
@@ -198,7 +196,6 @@ namespace VPNPolicyTool.GUI
             // psedo random func
             myToolTip.SetToolTip(advIKEProPRFCB, ToolTipStrings.ikePRF);
             // phase1 lifetime
-            myToolTip.SetToolTip(advIKEProPRFCB, ToolTipStrings.ikePRF);
             myToolTip.SetToolTip(advIKEProLKNUD, ToolTipStrings.ikeProLifetime);
             myToolTip.SetToolTip(advIKEProLSNUD, ToolTipStrings.ikeProLifetime);
 
@@ -742,7 +739,7 @@ namespace VPNPolicyTool.GUI
             if (e.Data.GetDataPresent(DataFormats.FileDrop) && wizCAGB.Enabled) {
                 string[] s = e.Data.GetData(DataFormats.FileDrop) as string[];
                 if(s != null && s.Length == 1) {
-                    if(s[0].EndsWith(CommonDefinition.CER_FILE) == true || s[0].EndsWith(CommonDefinition.DER_FILE) == true || s[0].EndsWith(CommonDefinition.PEM_FILE) == true) {
+                    if(s[0].EndsWith(CommonDefinition.CER_FILE) || s[0].EndsWith(CommonDefinition.DER_FILE) || s[0].EndsWith(CommonDefinition.PEM_FILE)) {
                         e.Effect = DragDropEffects.Copy;
                     }
                     else {

@@ -562,7 +562,7 @@ namespace VPNPolicyTool.GUI
             UpdateComboBox(advIPsecSelSACB, myPolicyManager.GetParameters(CommonDefinition.ParameterType.IPSEC_SA_NAMES));
             advIPsecSelSACB.SelectedItem = myPolicyManager.GetParameter(CommonDefinition.ParameterType.IPSEC_SEL, CommonDefinition.IPSEC_SEL_SA, selIndex);
 
-            // Everything must e enabled and then disable fields.
+            // Everything must be enabled and then disable fields.
             ipsecSelectorGB.Enabled = true;
             // The group box is enabled first so that DisableFields begins from a state where
             // everything is enabled. Otherwise, fields disabled for an earlier selector would stay
