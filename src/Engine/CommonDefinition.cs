@@ -135,8 +135,8 @@ namespace VPNPolicyTool.Engine
         internal static string IPSEC_ENC_ALG              = "encrypt_alg ";
         /// <summary>
         /// Numeric algorithm codes written into the SA body. AES is a single code, and its key size
-        /// is carried separately through the AES128/192/256 bit values below, presumably in the
-        /// min/max encrypt bits lines.
+        /// is carried separately through the AES128/192/256 bit values below, in the max
+        /// encrypt bits line.
         /// </summary>
         internal static string IPSEC_DES                 = "2";
         internal static string IPSEC_3DES                 = "3";
@@ -222,11 +222,11 @@ namespace VPNPolicyTool.Engine
         internal static string IPSEC_SEL_ZERO_ADDR        = "0.0.0.0";
         
         // IPsec parameter indexes
-        internal static int IPSEC_ENC_ALG_INDEX           = 0;
         /// <summary>
         /// Positions of the SA parameters within an ordered list. Index 0 is encryption, and the
         /// rest run contiguously up to 11, so inserting a new entry shifts every later index.
         /// </summary>
+        internal static int IPSEC_ENC_ALG_INDEX           = 0;
         internal static int IPSEC_AUTH_ALG_INDEX          = 1;
         internal static int IPSEC_HARD_LT_ADD_INDEX       = 2;
         internal static int IPSEC_HARD_LT_USE_INDEX       = 3;
@@ -244,10 +244,10 @@ namespace VPNPolicyTool.Engine
         #region "IKE definitions"
 
         // Header
-        internal static string KEYS_HEADER = "[KEYS]";
         /// <summary>
         /// Section headers in the policy file.
         /// </summary>
+        internal static string KEYS_HEADER = "[KEYS]";
         internal static string IKE_HEADER = "[IKE]";
 
         // Version v1 or v2
@@ -373,10 +373,10 @@ namespace VPNPolicyTool.Engine
         internal static string IKE_PRESHARED_HEX_FORMAT = "HEX_FORMAT";
 
         // ID types
-        internal static string IKE_ID_IPV4 = "1";
         /// <summary>
         /// These must equal the numeric prefixes of the GUI_IKE_ ID labels.
         /// </summary>
+        internal static string IKE_ID_IPV4 = "1";
         internal static string IKE_ID_FQDN = "2";
         internal static string IKE_ID_RFC822 = "3";
         internal static string IKE_ID_IPV6 = "5";
@@ -480,8 +480,8 @@ namespace VPNPolicyTool.Engine
         internal static string CA_DEFAULT_DATA = "ca-1.cer";
         internal static string CA_DEFAULT_PREFIX = "ca-";
         /// <summary>
-        /// The -ca- and -ica- parts are presumably joined onto another name to build CA and
-        /// intermediate CA file names.
+        /// The -ca- and -ica- parts go between a certificate's file name and its copy number, so
+        /// "root.cer" is copied as "root-ca-1.cer".
         /// </summary>
         internal static string CA_DEFAULT_NAME = "-ca-";
         internal static string CA_DEFAULT_POSTFIX = ".cer";
@@ -570,12 +570,11 @@ namespace VPNPolicyTool.Engine
 
         #region "Component definitions"
 
-        // VPN node types
+        /// <summary>
+        /// The kinds of node in the policy tree shown in the editor.
+        /// </summary>
         public enum NodeType
         {
-            /// <summary>
-            /// The kinds of node in the policy tree shown in the editor.
-            /// </summary>
             Root,
             IKE,
             IKEProposal,
@@ -587,12 +586,11 @@ namespace VPNPolicyTool.Engine
             IPsecSelector
         }
 
-        // Used for parameters, these are used in logic and gui components
+        /// <summary>
+        /// Categories of parameter exchanged between the GUI and the logic.
+        /// </summary>
         internal enum ParameterType
         {
-            /// <summary>
-            /// Categories of parameter exchanged between the GUI and the logic.
-            /// </summary>
             ADD_IPSEC_SA,
             POLICY_INFO,    // Policy header
             POLICY_NAME,    // Policy name
