@@ -27,7 +27,7 @@ namespace VPNPolicyTool.GUI
                         treeNode7,
                         treeNode8,
                         treeNode9});
-            this.helpMenuStrip = new System.Windows.Forms.MenuStrip();
+            this.menuStrip = new System.Windows.Forms.MenuStrip();
             this.addIKEProposal = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.addIPsecSA = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.addIPsecSelector = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -52,7 +52,7 @@ namespace VPNPolicyTool.GUI
             this.addIPsecSAToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.addNewIPsecSelectorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.addNewCACERTToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.addNewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.addNewIMCAToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.removeIKEProposalToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.moveupIKEProposalMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.removeIPsecSAToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -311,7 +311,7 @@ namespace VPNPolicyTool.GUI
             this.myAdvancedPanelContainer.Panel1.SuspendLayout();
             this.myAdvancedPanelContainer.Panel2.SuspendLayout();
             this.myAdvancedPanelContainer.SuspendLayout();
-            this.helpMenuStrip.SuspendLayout();
+            this.menuStrip.SuspendLayout();
             this.addIKEProposal.SuspendLayout();
             this.addIPsecSA.SuspendLayout();
             this.addIPsecSelector.SuspendLayout();
@@ -369,16 +369,16 @@ namespace VPNPolicyTool.GUI
             ((System.ComponentModel.ISupportInitialize)(this.advIPsecRepWinNUD)).BeginInit();
             this.SuspendLayout();
             // 
-            // helpMenuStrip
+            // menuStrip
             // 
-            this.helpMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
                         this.fileToolStripMenuItem,
                         this.viewToolStripMenuItem,
                         this.helpToolStripMenuItem});
-            this.helpMenuStrip.Location = new System.Drawing.Point(0, 0);
-            this.helpMenuStrip.Name = "helpMenuStrip";
-            this.helpMenuStrip.Size = new System.Drawing.Size(800, 24);
-            this.helpMenuStrip.Text = "menuStrip";
+            this.menuStrip.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip.Name = "menuStrip";
+            this.menuStrip.Size = new System.Drawing.Size(800, 24);
+            this.menuStrip.Text = "menuStrip";
             // 
             // addIKEProposal
             // 
@@ -411,7 +411,7 @@ namespace VPNPolicyTool.GUI
             // addIMCA
             // 
             this.addIMCA.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                        this.addNewToolStripMenuItem});
+                        this.addNewIMCAToolStripMenuItem});
             this.addIMCA.Name = "addIMCA";
             this.addIMCA.Size = new System.Drawing.Size(240, 48);
             // 
@@ -558,12 +558,12 @@ namespace VPNPolicyTool.GUI
             this.addNewCACERTToolStripMenuItem.Text = "Add new CA certificate";
             this.addNewCACERTToolStripMenuItem.Click += new System.EventHandler(this.addNewCACERTToolStripMenuItem_Click);
             // 
-            // addNewToolStripMenuItem
+            // addNewIMCAToolStripMenuItem
             // 
-            this.addNewToolStripMenuItem.Name = "addNewToolStripMenuItem";
-            this.addNewToolStripMenuItem.Size = new System.Drawing.Size(240, 22);
-            this.addNewToolStripMenuItem.Text = "Add new intermediate CA certificate...";
-            this.addNewToolStripMenuItem.Click += new System.EventHandler(this.addNewToolStripMenuItem_Click);
+            this.addNewIMCAToolStripMenuItem.Name = "addNewIMCAToolStripMenuItem";
+            this.addNewIMCAToolStripMenuItem.Size = new System.Drawing.Size(240, 22);
+            this.addNewIMCAToolStripMenuItem.Text = "Add new intermediate CA certificate...";
+            this.addNewIMCAToolStripMenuItem.Click += new System.EventHandler(this.addNewIMCAToolStripMenuItem_Click);
             // 
             // removeIKEProposalToolStripMenuItem
             // 
@@ -2838,10 +2838,10 @@ namespace VPNPolicyTool.GUI
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(800, 660);
-            this.Controls.Add(this.helpMenuStrip);
+            this.Controls.Add(this.menuStrip);
             this.Controls.Add(this.myWizardPanel);
             this.Controls.Add(this.myAdvancedPanelContainer);
-            this.MainMenuStrip = this.helpMenuStrip;
+            this.MainMenuStrip = this.menuStrip;
             this.MinimumSize = new System.Drawing.Size(816, 699);
             this.Name = "VPNPolicyToolGUI";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
@@ -2933,8 +2933,8 @@ namespace VPNPolicyTool.GUI
             this.addIPsecSelector.ResumeLayout(false);
             this.addIPsecSA.ResumeLayout(false);
             this.addIKEProposal.ResumeLayout(false);
-            this.helpMenuStrip.ResumeLayout(false);
-            this.helpMenuStrip.PerformLayout();
+            this.menuStrip.ResumeLayout(false);
+            this.menuStrip.PerformLayout();
             this.myAdvancedPanelContainer.Panel1.ResumeLayout(false);
             this.myAdvancedPanelContainer.Panel2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.myAdvancedPanelContainer)).EndInit();

@@ -331,13 +331,13 @@ namespace VPNPolicyTool.GUI {
 		}
 		
 		/// <summary>
-		/// method addNewToolStripMenuItem_Click displays the file
+		/// method addNewIMCAToolStripMenuItem_Click displays the file
 		/// dialog which allows the user to select a file
 		/// for an Intermediate CA certificate file
 		/// </summary>
 		/// <param name="sender">object which requested the method</param>
 		/// <param name="e">EventArgs for the method</param>
-		private void addNewToolStripMenuItem_Click(object sender, System.EventArgs e) {
+		private void addNewIMCAToolStripMenuItem_Click(object sender, System.EventArgs e) {
 			openImCAFileDialog.ShowDialog();
 		}
 		

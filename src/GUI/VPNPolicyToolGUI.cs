@@ -165,7 +165,7 @@ namespace VPNPolicyTool.GUI
         private ComboBox advUserCertKeyLCB;
         private Label label59;
         private TextBox advUserCertRFC822TB;
-        private MenuStrip helpMenuStrip;
+        private MenuStrip menuStrip;
         private ToolStripMenuItem helpToolStripMenuItem;
         private ToolStripMenuItem aboutToolStripMenuItem;
         private TabControl advIKETabControl;
@@ -291,7 +291,7 @@ namespace VPNPolicyTool.GUI
         private Label label32;
         private TextBox imCATB;
         private Button imCABrowseB;
-        private ToolStripMenuItem addNewToolStripMenuItem;
+        private ToolStripMenuItem addNewIMCAToolStripMenuItem;
         private ToolStripMenuItem removeIMCATSMI;
         private OpenFileDialog openImCAFileDialog;
 
